@@ -1,0 +1,723 @@
+using ClosedXML.Excel;
+using MySql.Data.MySqlClient;
+using Npgsql;
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using updateXML;
+using WinSCP;
+
+namespace ProgramSerwis
+{
+    public partial class Form1 : Form
+    {
+        #region FUNKCJE P2
+        private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3Pozycja.SelectedIndex = 0;
+            tBoxFiltr3Pozycja.Text = "";
+            UstawFiltrWidokPozycja();
+        }
+        private void btnFiltrPozycjaCzysc_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Pozycja.SelectedIndex = 0;
+            cBoxFiltr2Pozycja.SelectedIndex = 0;
+            cBoxFiltr3Pozycja.SelectedIndex = 0;
+            cBoxANDorOR2Pozycja.SelectedIndex = 0;
+            cBoxANDorOR3Pozycja.SelectedIndex = 0;
+            tBoxFiltr1Pozycja.Text = "";
+            tBoxFiltr2Pozycja.Text = "";
+            tBoxFiltr3Pozycja.Text = "";
+        }
+        private void btnFiltrPozycje_Click(object sender, EventArgs e)
+        {
+            PagePozycjaClear = tabControl2.SelectedIndex - 2;
+            PozycjaUstawieniaFiltryZapamietaj();
+            switch (PagePozycjaClear)
+            {
+                case 0:
+                    dataGridViewPozycja.DataSource = null;
+                    break;
+                case 1:
+                    dataGridViewPozycja1.DataSource = null;
+                    break;
+                case 2:
+                    dataGridViewPozycja2.DataSource = null;
+                    break;
+            };
+            PagePozycjaClear = PagePozycjaClear + 1;
+            WyswietlOknoWaitStart(WaitWindowType.Wait, "Proszę czekać wykonuje zadanie ...");
+            UpdatePozycjaWatek = new Thread(new ThreadStart(WczytajTabelePozycja));
+            UpdatePozycjaWatek.Start();
+        }
+        #endregion
+        // tekst filtra do wyrażenia LIKE w DataView
+        private static string FiltrTekstLike(string tekst)
+        {
+            // Null or empty text comes back unchanged, so the callers' length checks decide
+            // whether a filter is used at all.
+            if (string.IsNullOrEmpty(tekst)) return tekst;
+            StringBuilder sb = new StringBuilder(tekst.Length);
+            foreach (char c in tekst)
+            {
+                // The brackets make the character match literally; without them "a*b" would match
+                // any text starting with "a" and ending with "b".
+                if (c == '*' || c == '%' || c == '[' || c == ']') sb.Append('[').Append(c).Append(']');
+                else if (c == '\'') sb.Append("''");
+                else sb.Append(c);
+            }
+            return sb.ToString();
+        }
+        #region FUNKCJE P3
+        private void UstawFiltrWidokOdczyty()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            // The readings tabs come after two fixed tabs, then the open position tabs, then the
+            // open event tabs. Example: with two position tabs and one event tab open,
+            // SelectedIndex 5 gives 5 - 2 - 2 - 1 = 0, the first readings tab. Any other result
+            // uses the second readings table.
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc == 0) Dv = new DataView(dtOdczyty);
+            else Dv = new DataView(dtOdczyty1);
+            // Index 0 of each column combo box means no column chosen. The combo text itself is
+            // the column name in the filter, and the typed text is searched anywhere in the value.
+            if (cBoxFiltr1Odczyty.SelectedIndex != 0 && tBoxFiltr1Odczyty.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1Odczyty.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Odczyty.Text));
+            }
+            if (cBoxFiltr2Odczyty.SelectedIndex != 0 && tBoxFiltr2Odczyty.Text.Length != 0)
+            {
+                // The AND/OR connector is added only when the first text box has text, so the
+                // expression never starts with a connector.
+                if (tBoxFiltr1Odczyty.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Odczyty.Text + " ";
+                strWhere = strWhere + cBoxFiltr2Odczyty.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Odczyty.Text));
+            }
+            if (cBoxFiltr3Odczyty.SelectedIndex != 0 && tBoxFiltr3Odczyty.Text.Length != 0)
+            {
+                // The third connector is added when either earlier text box has text.
+                if (tBoxFiltr1Odczyty.Text.Length != 0 || tBoxFiltr2Odczyty.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Odczyty.Text + " ";
+                strWhere = strWhere + cBoxFiltr3Odczyty.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Odczyty.Text));
+            }
+            // This stores the settings under the current readings tab, so switching tabs can bring
+            // them back through OdczytyUstawieniaFiltryOdtworz.
+            OdczytyUstawieniaFiltryZapamietaj();
+            Dv.RowFilter = strWhere;
+            // The tab offset logged here uses the same arithmetic as the view choice below.
+            Log(LogMsgType.Error, (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc).ToString() + "\n");
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc == 0)
+            {
+                dataGridViewOdczyty.DataSource = Dv;
+                WczytajTabeleOdczytyUstawienia(dataGridViewOdczyty);
+            }
+            else
+            {
+                dataGridViewOdczyty1.DataSource = Dv;
+                WczytajTabeleOdczytyUstawienia(dataGridViewOdczyty1);
+            }
+        }
+        /// <summary>
+        /// The combo box is reset before the text is cleared, so the rebuild raised by TextChanged
+        /// already leaves this filter out. The explicit call covers an already empty text box,
+        /// which raises no TextChanged.
+        /// </summary>
+        private void btnCzyscFiltr1Odczyty_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Odczyty.SelectedIndex = 0;
+            tBoxFiltr1Odczyty.Text = "";
+            UstawFiltrWidokOdczyty();
+        }
+        private void btnCzyscFiltr2Odczyty_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr2Odczyty.SelectedIndex = 0;
+            tBoxFiltr2Odczyty.Text = "";
+            UstawFiltrWidokOdczyty();
+        }
+        private void btnCzyscFiltr3Odczyty_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3Odczyty.SelectedIndex = 0;
+            tBoxFiltr3Odczyty.Text = "";
+            UstawFiltrWidokOdczyty();
+        }
+        /// <summary>
+        /// Clearing the text boxes raises TextChanged, and each change rebuilds the readings view.
+        /// There is no separate rebuild at the end.
+        /// </summary>
+        private void btnFiltrOdczytyCzysc_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Odczyty.SelectedIndex = 0;
+            cBoxFiltr2Odczyty.SelectedIndex = 0;
+            cBoxFiltr3Odczyty.SelectedIndex = 0;
+            cBoxANDorOR2Odczyty.SelectedIndex = 0;
+            cBoxANDorOR3Odczyty.SelectedIndex = 0;
+            tBoxFiltr1Odczyty.Text = "";
+            tBoxFiltr2Odczyty.Text = "";
+            tBoxFiltr3Odczyty.Text = "";
+        }
+        private void tBoxFiltr1Odczyty_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokOdczyty();
+        }
+        private void tBoxFiltr2Odczyty_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokOdczyty();
+        }
+        private void tBoxFiltr3Odczyty_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokOdczyty();
+        }
+        private void btnFiltrOdczyty_Click(object sender, EventArgs e)
+        {
+            // The grid of the tab being reloaded is unbound first so it shows no old rows while
+            // the thread loads new data.
+            PageOdczytyClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc;
+            OdczytyUstawieniaFiltryZapamietaj();
+            switch (PageOdczytyClear)
+            {
+                case 0:
+                    dataGridViewOdczyty.DataSource = null;
+                    break;
+                case 1:
+                    dataGridViewOdczyty1.DataSource = null;
+                    break;
+                // Tab offsets other than 0 and 1 leave the grids bound.
+                default:
+                    break;
+            };
+            // The value passed to the loading thread is the tab offset plus one.
+            PageOdczytyClear = PageOdczytyClear + 1;
+            WyswietlOknoWaitStart(WaitWindowType.Wait, "Proszę czekać wykonuje zadanie ...");
+            // Loading runs on a separate thread so the wait window stays responsive.
+            // WczytajTabeleOdczyty reads PageOdczytyClear, so it is set before the thread starts.
+            UpdateOdczytyWatek = new Thread(new ThreadStart(WczytajTabeleOdczyty));
+            UpdateOdczytyWatek.Start();
+        }
+        /// <summary>
+        /// Slot layout per readings tab: 1 is the end date, 2 the start date, 3 to 10 the three
+        /// filters with their connectors. OdczytyUstawieniaFiltryOdtworz reads the same slots, so
+        /// the two must change together.
+        /// </summary>
+        private void OdczytyUstawieniaFiltryZapamietaj()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc;
+            // The dates are saved with ToString and read back with DateTime.Parse, both in the
+            // current culture.
+            OdczytyParametryZakladki[PageClear, 2] = dateTPFiltrOdczytyOd.Value.ToString();
+            OdczytyParametryZakladki[PageClear, 1] = dateTPFiltrOdczytyDo.Value.ToString();
+            OdczytyParametryZakladki[PageClear, 3] = cBoxFiltr1Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 4] = tBoxFiltr1Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 5] = cBoxANDorOR2Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 6] = cBoxFiltr2Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 7] = tBoxFiltr2Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 8] = cBoxANDorOR3Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 9] = cBoxFiltr3Odczyty.Text;
+            OdczytyParametryZakladki[PageClear, 10] = tBoxFiltr3Odczyty.Text;
+        }
+        /// <summary>
+        /// A slot that was never saved holds no date text, and DateTime.Parse throws on it. Call
+        /// this only for a tab whose settings were stored.
+        /// </summary>
+        private void OdczytyUstawieniaFiltryOdtworz()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc;
+            dateTPFiltrOdczytyOd.Value = DateTime.Parse(OdczytyParametryZakladki[PageClear, 2]);
+            dateTPFiltrOdczytyDo.Value = DateTime.Parse(OdczytyParametryZakladki[PageClear, 1]);
+            cBoxFiltr1Odczyty.Text = OdczytyParametryZakladki[PageClear, 3];
+            tBoxFiltr1Odczyty.Text = OdczytyParametryZakladki[PageClear, 4];
+            cBoxANDorOR2Odczyty.Text = OdczytyParametryZakladki[PageClear, 5];
+            cBoxFiltr2Odczyty.Text = OdczytyParametryZakladki[PageClear, 6];
+            tBoxFiltr2Odczyty.Text = OdczytyParametryZakladki[PageClear, 7];
+            cBoxANDorOR3Odczyty.Text = OdczytyParametryZakladki[PageClear, 8];
+            cBoxFiltr3Odczyty.Text = OdczytyParametryZakladki[PageClear, 9];
+            tBoxFiltr3Odczyty.Text = OdczytyParametryZakladki[PageClear, 10];
+        }
+        #endregion
+        #region FUNKCJE P4
+        private void UstawFiltrWidokZdarzenia()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            // The event tabs come after two fixed tabs and the open position tabs. Offset 0 uses
+            // the first events table and any other value uses the second.
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc == 0) Dv = new DataView(dtZadrzenia);
+            else Dv = new DataView(dtZadrzenia1);
+            if (cBoxFiltr1Zdarzenia.SelectedIndex != 0 && tBoxFiltr1Zdarzenia.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1Zdarzenia.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Zdarzenia.Text));
+            }
+            if (cBoxFiltr2Zdarzenia.SelectedIndex != 0 && tBoxFiltr2Zdarzenia.Text.Length != 0)
+            {
+                // Connectors are added only after a non-empty earlier text box, as in the readings
+                // filter.
+                if (tBoxFiltr1Zdarzenia.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Zdarzenia.Text + " ";
+                strWhere = strWhere + cBoxFiltr2Zdarzenia.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Zdarzenia.Text));
+            }
+            if (cBoxFiltr3Zdarzenia.SelectedIndex != 0 && tBoxFiltr3Zdarzenia.Text.Length != 0)
+            {
+                if (tBoxFiltr1Zdarzenia.Text.Length != 0 || tBoxFiltr2Zdarzenia.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Zdarzenia.Text + " ";
+                strWhere = strWhere + cBoxFiltr3Zdarzenia.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Zdarzenia.Text));
+            }
+            // This filter is set before the settings are saved. The readings version saves first;
+            // the order has no effect on the result.
+            Dv.RowFilter = strWhere;
+            ZdarzeniaUstawieniaFiltryZapamietaj();
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc == 0)
+            {
+                dataGridViewZdarzenia.DataSource = Dv;
+                WczytajTabeleZdarzeniaUstawienia(dataGridViewZdarzenia);
+            }
+            else
+            {
+                dataGridViewZdarzenia1.DataSource = Dv;
+                WczytajTabeleZdarzeniaUstawienia(dataGridViewZdarzenia1);
+            }
+        }
+        /// <summary>
+        /// Slot layout per event tab: 2 is the end date, 3 the start date, 4 to 11 the filters and
+        /// connectors. ZdarzeniaUstawieniaFiltryOdtworz must use the same slots.
+        /// </summary>
+        private void ZdarzeniaUstawieniaFiltryZapamietaj()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc;
+            ZdarzeniaParametryZakladki[PageClear, 3] = dateTPFiltrZdarzeniaOd.Value.ToString();
+            ZdarzeniaParametryZakladki[PageClear, 2] = dateTPFiltrZdarzeniaDo.Value.ToString();
+            ZdarzeniaParametryZakladki[PageClear, 4] = cBoxFiltr1Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 5] = tBoxFiltr1Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 6] = cBoxANDorOR2Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 7] = cBoxFiltr2Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 8] = tBoxFiltr2Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 9] = cBoxANDorOR3Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 10] = cBoxFiltr3Zdarzenia.Text;
+            ZdarzeniaParametryZakladki[PageClear, 11] = tBoxFiltr3Zdarzenia.Text;
+        }
+        private void ZdarzeniaUstawieniaFiltryOdtworz()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc;
+            dateTPFiltrZdarzeniaOd.Value = DateTime.Parse(ZdarzeniaParametryZakladki[PageClear, 3]);
+            dateTPFiltrZdarzeniaDo.Value = DateTime.Parse(ZdarzeniaParametryZakladki[PageClear, 2]);
+            cBoxFiltr1Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 4];
+            tBoxFiltr1Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 5];
+            cBoxANDorOR2Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 6];
+            cBoxFiltr2Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 7];
+            tBoxFiltr2Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 8];
+            cBoxANDorOR3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 9];
+            cBoxFiltr3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 10];
+            tBoxFiltr3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 11];
+        }
+        private void tBoxFiltr1Zdarzenia_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokZdarzenia();
+        }
+        private void tBoxFiltr2Zdarzenia_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokZdarzenia();
+        }
+        private void tBoxFiltr3Zdarzenia_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokZdarzenia();
+        }
+        #endregion
+
+        private void btnFiltrZdarzenia_Click(object sender, EventArgs e)
+        {
+            // This is the event tab offset. It is stored plus one for WczytajTabeleZdarzenia,
+            // which starts below.
+            PageZdarzeniaClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc;
+            ZdarzeniaUstawieniaFiltryZapamietaj();
+            switch (PageZdarzeniaClear)
+            {
+                case 0:
+                    dataGridViewZdarzenia.DataSource = null;
+                    break;
+                case 1:
+                    dataGridViewZdarzenia1.DataSource = null;
+                    break;
+            };
+            PageZdarzeniaClear = PageZdarzeniaClear + 1;
+            WyswietlOknoWaitStart(WaitWindowType.Wait, "Proszę czekać wykonuje zadanie ...");
+            UpdateZdarzeniaWatek = new Thread(new ThreadStart(WczytajTabeleZdarzenia));
+            UpdateZdarzeniaWatek.Start();
+        }
+        private void btnFiltrZdarzeniaCzysc_Click(object sender, EventArgs e)
+        {
+            // Each cleared text box raises TextChanged, which rebuilds the events view.
+            cBoxFiltr3Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr3Zdarzenia.Text = "";
+            cBoxFiltr2Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr2Zdarzenia.Text = "";
+            cBoxFiltr1Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr1Zdarzenia.Text = "";
+            cBoxANDorOR3Zdarzenia.SelectedIndex = 0;
+            cBoxANDorOR2Zdarzenia.SelectedIndex = 0;
+        }
+        private void btnCzyscFiltr3Zdarzenia_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr3Zdarzenia.Text = "";
+            UstawFiltrWidokZdarzenia();
+        }
+        private void btnCzyscFiltr2Zdarzenia_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr2Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr2Zdarzenia.Text = "";
+            UstawFiltrWidokZdarzenia();
+        }
+        private void btnCzyscFiltr1Zdarzenia_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Zdarzenia.SelectedIndex = 0;
+            tBoxFiltr1Zdarzenia.Text = "";
+            UstawFiltrWidokZdarzenia();
+        }
+        private void btnFiltrListaWlasnaCzysc_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3ListaWlasna.SelectedIndex = 0;
+            tBoxFiltr3ListaWlasna.Text = "";
+            cBoxFiltr2ListaWlasna.SelectedIndex = 0;
+            tBoxFiltr2ListaWlasna.Text = "";
+            cBoxFiltr1ListaWlasna.SelectedIndex = 0;
+            tBoxFiltr1ListaWlasna.Text = "";
+            cBoxANDorOR3ListaWlasna.SelectedIndex = 0;
+            cBoxANDorOR2ListaWlasna.SelectedIndex = 0;
+        }
+        #region FUNKCJE P6
+        /// <summary>
+        /// The personal list has a single table, so no tab offset is computed.
+        /// </summary>
+        private void UstawFiltrWidokListaWlasna()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            Dv = new DataView(dtListaWlasna);
+            if (cBoxFiltr1ListaWlasna.SelectedIndex != 0 && tBoxFiltr1ListaWlasna.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1ListaWlasna.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1ListaWlasna.Text));
+            }
+            if (cBoxFiltr2ListaWlasna.SelectedIndex != 0 && tBoxFiltr2ListaWlasna.Text.Length != 0)
+            {
+                if (tBoxFiltr1ListaWlasna.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2ListaWlasna.Text + " ";
+                strWhere = strWhere + cBoxFiltr2ListaWlasna.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2ListaWlasna.Text));
+            }
+            if (cBoxFiltr3ListaWlasna.SelectedIndex != 0 && tBoxFiltr3ListaWlasna.Text.Length != 0)
+            {
+                if (tBoxFiltr1ListaWlasna.Text.Length != 0 || tBoxFiltr2ListaWlasna.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3ListaWlasna.Text + " ";
+                strWhere = strWhere + cBoxFiltr3ListaWlasna.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3ListaWlasna.Text));
+            }
+            Dv.RowFilter = strWhere;
+            dataGridViewListaWlasna.DataSource = Dv;
+            WczytajTabeleListaWlasnaUstawienia(dataGridViewListaWlasna);
+        }
+        private void tBoxFiltr1ListaWlasna_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokListaWlasna();
+        }
+        private void tBoxFiltr2ListaWlasna_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokListaWlasna();
+        }
+        private void tBoxFiltr3ListaWlasna_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokListaWlasna();
+        }
+        #endregion
+
+        #region FUNKCJE P7
+        private void tBoxFiltr1Klient_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokKlient();
+        }
+        private void tBoxFiltr2Klient_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokKlient();
+        }
+        private void tBoxFiltr3Klient_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokKlient();
+        }
+        /// <summary>
+        /// This only resets the controls. A non-empty text box raises TextChanged and rebuilds the
+        /// customer view; an already empty one does not.
+        /// </summary>
+        private void btnCzyscFiltr1Klient_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Klient.SelectedIndex = 0;
+            tBoxFiltr1Klient.Text = "";
+        }
+        /// <summary>
+        /// Unlike the first filter, this also resets the connector that joins this filter to the
+        /// ones before it.
+        /// </summary>
+        private void btnCzyscFiltr2Klient_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr2Klient.SelectedIndex = 0;
+            tBoxFiltr2Klient.Text = "";
+            cBoxANDorOR2Klient.SelectedIndex = 0;
+        }
+        private void btnCzyscFiltr3Klient_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3Klient.SelectedIndex = 0;
+            tBoxFiltr3Klient.Text = "";
+            cBoxANDorOR3Klient.SelectedIndex = 0;
+        }
+        private void btnFiltrKlientCzysc_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3Klient.SelectedIndex = 0;
+            tBoxFiltr3Klient.Text = "";
+            cBoxFiltr2Klient.SelectedIndex = 0;
+            tBoxFiltr2Klient.Text = "";
+            cBoxFiltr1Klient.SelectedIndex = 0;
+            tBoxFiltr1Klient.Text = "";
+            cBoxANDorOR3Klient.SelectedIndex = 0;
+            cBoxANDorOR2Klient.SelectedIndex = 0;
+        }
+        /// <summary>
+        /// The customer view is rebuilt by the same rules as the other filters: a column must be
+        /// chosen, text typed, and a connector is added only after a non-empty earlier text box.
+        /// </summary>
+        private void UstawFiltrWidokKlient()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            Dv = new DataView(dtKlient);
+            if (cBoxFiltr1Klient.SelectedIndex != 0 && tBoxFiltr1Klient.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1Klient.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Klient.Text));
+            }
+            if (cBoxFiltr2Klient.SelectedIndex != 0 && tBoxFiltr2Klient.Text.Length != 0)
+            {
+                if (tBoxFiltr1Klient.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Klient.Text + " ";
+                strWhere = strWhere + cBoxFiltr2Klient.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Klient.Text));
+            }
+            if (cBoxFiltr3Klient.SelectedIndex != 0 && tBoxFiltr3Klient.Text.Length != 0)
+            {
+                if (tBoxFiltr1Klient.Text.Length != 0 || tBoxFiltr2Klient.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Klient.Text + " ";
+                strWhere = strWhere + cBoxFiltr3Klient.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Klient.Text));
+            }
+            Dv.RowFilter = strWhere;
+            // The logged value is the readings tab offset, not a customer value.
+            Log(LogMsgType.Error, (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc).ToString() + "\n");
+            dataGridViewKlient.DataSource = Dv;
+            WczytajTabeleKlientUstawienia(dataGridViewKlient);
+        }
+        #endregion
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            // This runs before the saved list is loaded, so the position filter controls start
+            // from index 0.
+            btnFiltrPozycjaCzysc_Click(null, null);
+            // sprawdź czy istnieje plik
+
+            string FileNameDoZrzuceniaNadaneSMS = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
+            // Each line of rejki.txt holds a recorder number in its first 8 characters. A line
+            // shorter than 8 characters makes Substring throw and stops the load.
+            if (File.Exists(FileNameDoZrzuceniaNadaneSMS))
+            {
+                System.IO.StreamReader FileWysylajSMS = new System.IO.StreamReader(FileNameDoZrzuceniaNadaneSMS);
+                while (!FileWysylajSMS.EndOfStream)
+                {
+                    DodajRejDoListaWlasna(FileWysylajSMS.ReadLine().Substring(0, 8));
+                }
+                FileWysylajSMS.Close();
+            }
+            // The data tabs are removed at start. From then on the tab offset arithmetic counts
+            // only the tabs opened later.
+            tabControl2.TabPages.Remove(tabPagePozycja);
+            tabControl2.TabPages.Remove(tabPagePozycja1);
+            tabControl2.TabPages.Remove(tabPagePozycja2);
+            tabControl2.TabPages.Remove(tabPageZdarzenia);
+            tabControl2.TabPages.Remove(tabPageZdarzenia1);
+            tabControl2.TabPages.Remove(tabPageOdczyty);
+            tabControl2.TabPages.Remove(tabPageOdczyty1);
+            // The clear handlers are called with null arguments, so they must not use sender or e.
+            btnCzyscFiltry_Click(null, null);
+            btnFiltrPozycjaCzysc_Click(null, null);
+            btnFiltrOdczytyCzysc_Click(null, null);
+            btnFiltrZdarzeniaCzysc_Click(null, null);
+            btnFiltrListaWlasnaCzysc_Click(null, null);
+            cBoxAkcjaTyp.SelectedIndex = 0;
+
+            ClassRozne _ClassRozne = new ClassRozne();
+            Version PSVersion = Assembly.GetExecutingAssembly().GetName().Version;
+            dataGridViewListaWlasna.DefaultCellStyle.WrapMode = DataGridViewTriState.True;
+            this.Text = "PROGRAM SERWISOWY      Użytkownik: " + _ClassRozne._UserCheck + "     Numer telefonu: " + _ClassRozne._NumerCheck;
+
+            if (_ClassRozne._UserCheck.Contains("Nieautoryzowany uzytkownik"))
+            {
+                btnPolaczBaza.Enabled = false;
+                tabControl1.Enabled = false;
+                tabControl2.Enabled = false;
+                groupBox22.Enabled = false;
+            }
+
+            groupBox22.Enabled = true;
+            toolStripStatusLabel1.Text = "Wersja: " + Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Build.ToString();
+            // The database connection is attempted only when the internet test passes. Otherwise
+            // it is left to the user.
+            if (testInternetConn()) btnPolaczBaza_Click(null, null);
+            updatexml UpdateXmlSoft = new updatexml();
+            UpdateXmlSoft.XmlLadujZawartosc();
+            string[] ListaSoft = UpdateXmlSoft.ListaSoft;
+            for (int i = 0; i < ListaSoft.Length; i++)
+            {
+                cBoxWersjaDoAktualizaci.Items.Add(ListaSoft[i]);
+
+            }
+            // SelectedIndex 0 throws when ListaSoft is empty.
+            cBoxWersjaDoAktualizaci.SelectedIndex = 0;
+            // The update check runs on its own thread so the form can finish loading.
+            AktualizacjaWatek = new Thread(new ThreadStart(AktualizacjaCheck));
+            AktualizacjaWatek.Start();
+        }
+
+        /// <summary>
+        /// The file is overwritten with the whole list box each time. Each item has a 5-character
+        /// prefix that is removed before writing, so the file holds the same text that Form1_Load
+        /// reads back.
+        /// </summary>
+        private void ZapiszListeDoPliku()
+        {
+            string FileNameDoZrzuceniaNadaneSMS = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
+            System.IO.StreamWriter FileWysylajSMS = new System.IO.StreamWriter(FileNameDoZrzuceniaNadaneSMS);
+            for (int j = 0; j < listBoxListaWlasna.Items.Count; j++)
+            {
+                FileWysylajSMS.WriteLine(listBoxListaWlasna.Items[j].ToString().Remove(0, 5));
+            }
+            FileWysylajSMS.Close();
+        }
+
+        private void contextMenuStripPozycje_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // The hit test gives -1 for headers or empty grid area. The menu is then not shown, so
+            // the copy below never indexes with -1.
+            if (RowPozycjeSelect < 0 || CellPozycjeSelect < 0) e.Cancel = true;
+        }
+
+        private void kopiaDoSchowkaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            Clipboard.SetText(dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells[this.CellPozycjeSelect].Value.ToString());
+
+        }
+
+        private void kopiaTreściSMSToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ClassRozne _ClassRozne = new ClassRozne();
+            // The SMS text is the serial, then ABB"P48, then the user's phone number in quotes,
+            // then the device's phone number. It uses RowListaSelect as the row, not
+            // RowPozycjeSelect.
+            Clipboard.SetText(dataGridViewPozycje.Rows[this.RowListaSelect].Cells["seryjny_"].Value.ToString() + " ABB\"P48" + _ClassRozne._NumerCheck + "\" " + dataGridViewPozycje.Rows[this.RowListaSelect].Cells["ksm_nr_telefonu"].Value.ToString());
+
+        }
+
+        private void kopiaKomórkiToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            // The case numbers are tab positions in tabControl1. Other tabs copy nothing but are
+            // still logged.
+            switch (tabControl1.SelectedIndex)
+            {
+                case 2:
+                    Clipboard.SetText(dataGridViewPozycja.Rows[this.RowPozycja1Select].Cells[this.CellPozycja1Select].Value.ToString());
+                    break;
+                case 3:
+                    Clipboard.SetText(dataGridViewZdarzenia.Rows[this.RowZdarzeniaSelect].Cells[this.CellZdarzeniaSelect].Value.ToString());
+                    break;
+                case 4:
+                    Clipboard.SetText(dataGridViewOdczyty.Rows[this.RowOdczytySelect].Cells[this.CellOdczytySelect].Value.ToString());
+                    break;
+                case 5:
+                    Clipboard.SetText(dataGridViewKlient.Rows[this.RowKlientSelect].Cells[this.CellKlientSelect].Value.ToString());
+                    break;
+
+            };
+            Log(LogMsgType.Outgoing, tabControl1.SelectedIndex.ToString());
+        }
+
+        private void kopiaDoGestoraToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string PozycjeDoGestoraSchowek = string.Empty;
+
+            Log(LogMsgType.Error, "TabControl:" + tabControl2.SelectedIndex.ToString() + "\n");
+
+            for (int i = 0; i < dataGridViewPozycje.SelectedRows.Count; i++)
+            {
+                // Rows are numbered with two digits: "01.", "02." and so on. Each line ends with
+                // an empty fault description for the user to fill in.
+                PozycjeDoGestoraSchowek = PozycjeDoGestoraSchowek + (i + 1).ToString().PadLeft(2, '0') + ". Rejestrator: " + this.dataGridViewPozycje.SelectedRows[i].Cells["seryjny"].Value.ToString() + "  Rejestracja: " + this.dataGridViewPozycje.SelectedRows[i].Cells["aut_nr_rej"].Value.ToString()
+        + "   Opis usterki: \n\r";
+            }
+            Clipboard.SetText(PozycjeDoGestoraSchowek);
+        }
+
+        private void kopiaDoListyWłasnejToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+
+            // Adding to the personal list is allowed only from tabControl2 tab 1. The file is
+            // rewritten after all the selected rows are added.
+            if (tabControl2.SelectedIndex == 1)
+            {
+                for (int i = 0; i < dataGridViewPozycje.SelectedRows.Count; i++)
+                {
+                    Log(LogMsgType.Outgoing, this.dataGridViewPozycje.SelectedRows[i].Cells["seryjny"].Value.ToString() + " Dł:" + this.dataGridViewPozycje.SelectedRows[i].Cells["seryjny"].Value.ToString().Length.ToString());
+
+                    DodajRejDoListaWlasna(this.dataGridViewPozycje.SelectedRows[i].Cells["seryjny"].Value.ToString());
+                }
+                ZapiszListeDoPliku();
+            }
+            else WyswietlOknoWaitStart(WaitWindowType.Error, "Operacja niedozwolona !!! .");
+        }
+
+        /// <summary>
+        /// The MouseDown handlers store the cell under the pointer for the context menu copy.
+        /// Clicks outside cells store -1.
+        /// </summary>
+        private void dataGridViewPozycja_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewPozycja.HitTest(e.X, e.Y);
+            RowPozycja1Select = HitTest.RowIndex;
+            CellPozycja1Select = HitTest.ColumnIndex;
+        }
+
+        private void dataGridViewPozycja1_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewPozycja1.HitTest(e.X, e.Y);
+            RowPozycja2Select = HitTest.RowIndex;
+            CellPozycja2Select = HitTest.ColumnIndex;
+        }
+
+        private void dataGridViewPozycja2_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewPozycja2.HitTest(e.X, e.Y);
+            RowPozycja3Select = HitTest.RowIndex;
+            CellPozycja3Select = HitTest.ColumnIndex;
+        }
+        private void dataGridViewOdczyty_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewOdczyty.HitTest(e.X, e.Y);
+            RowOdczytySelect = HitTest.RowIndex;
+            CellOdczytySelect = HitTest.ColumnIndex;
+        }
+        private void dataGridViewOdczyty1_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewOdczyty1.HitTest(e.X, e.Y);
+            RowOdczyty1Select = HitTest.RowIndex;
+            CellOdczyty1Select = HitTest.ColumnIndex;
+        }
+
+        private void dataGridViewZdarzenia_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewZdarzenia.HitTest(e.X, e.Y);
+            RowZdarzeniaSelect = HitTest.RowIndex;
+            CellZdarzeniaSelect = HitTest.ColumnIndex;
+        }
+        private void dataGridViewZdarzenia1_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewZdarzenia1.HitTest(e.X, e.Y);
+            RowZdarzenia1Select = HitTest.RowIndex;
+            CellZdarzenia1Select = HitTest.ColumnIndex;
+        }
+    }
+}
