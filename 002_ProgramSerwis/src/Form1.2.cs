@@ -10,13 +10,293 @@ using System.Reflection;
 using System.Text;
 using System.Threading;
 using System.Windows.Forms;
+using updateDLL;
 using updateXML;
-using WinSCP;
 
 namespace ProgramSerwis
 {
     public partial class Form1 : Form
     {
+        #region FUNKCJE P1
+        public Form1()
+        {
+            InitializeComponent();
+        }
+        private const string sqlRejestratory = "select r.seryjny::text as seryjny, s.seryjny_, p.aut_nr_rej, s.ksm_nr_telefonu, s.ksm_imsi, k.kl_nazwa from rejestrator r left join pojazd p on p.aut_id = r.rej_aut_id left join klient k on k.kl_id = p.aut_kl_id left join karta_sim s on s.ksm_id = r.rej_ksm_id";
+        private void Log(LogMsgType msgtype, string msg)
+        {
+            richTextBox1.Invoke(new EventHandler(delegate
+            {
+                richTextBox1.SelectionStart = richTextBox1.TextLength;
+                richTextBox1.SelectionColor = LogMsgTypeColor[(int)msgtype];
+                richTextBox1.AppendText(msg);
+                richTextBox1.ScrollToCaret();
+            }));
+        }
+        /// <summary>
+        /// Wait stays open while a loading thread runs and the thread's end closes it. Error waits
+        /// until the user closes it.
+        /// </summary>
+        private void WyswietlOknoWaitStart(WaitWindowType typ, string tekst)
+        {
+            CzekajOkno = new FormWait(tekst);
+            if (typ == WaitWindowType.Wait) CzekajOkno.Show(this);
+            else CzekajOkno.ShowDialog(this);
+        }
+        private bool testInternetConn()
+        {
+            return new updatedll().CheckConnection;
+        }
+        private void btnPolaczBaza_Click(object sender, EventArgs e)
+        {
+            tStripBazaStatus.Text = "Łączenie z bazą ...";
+            if (!backgroundWorker1.IsBusy) backgroundWorker1.RunWorkerAsync();
+        }
+        private void backgroundWorker1_DoWork(object sender, System.ComponentModel.DoWorkEventArgs e)
+        {
+            PolaczenieSVBaza = new NpgsqlConnection(RecorderHeaderForm.Baza);
+            PolaczenieSVBaza.Open();
+            dtPozycje = new DataTable();
+            new NpgsqlDataAdapter(sqlRejestratory + " order by r.seryjny", PolaczenieSVBaza).Fill(dtPozycje);
+            dtKlient = new DataTable();
+            new NpgsqlDataAdapter("select kl_id::text as kl_id, kl_nazwa, kl_miasto, kl_telefon from klient order by kl_nazwa", PolaczenieSVBaza).Fill(dtKlient);
+        }
+        private void backgroundWorker1_RunWorkerCompleted(object sender, System.ComponentModel.RunWorkerCompletedEventArgs e)
+        {
+            if (e.Error != null)
+            {
+                tStripBazaStatus.Text = "Brak połączenia z bazą";
+                Log(LogMsgType.Error, e.Error.Message + "\n");
+                return;
+            }
+            tStripBazaStatus.Text = "Połączono z bazą";
+            dataGridViewPozycje.DataSource = dtPozycje;
+            UstawFiltrWidokKlient();
+        }
+        private void btnCzyscFiltry_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1.SelectedIndex = 0;
+            cBoxFiltr2.SelectedIndex = 0;
+            cBoxFiltr3.SelectedIndex = 0;
+            cBoxANDorOR2.SelectedIndex = 0;
+            cBoxANDorOR3.SelectedIndex = 0;
+            tBoxFiltr1.Text = "";
+            tBoxFiltr2.Text = "";
+            tBoxFiltr3.Text = "";
+        }
+        /// <summary>
+        /// Each item gets a 5-character number prefix, which ZapiszListeDoPliku strips again.
+        /// </summary>
+        private void DodajRejDoListaWlasna(string numer)
+        {
+            listBoxListaWlasna.Items.Add((listBoxListaWlasna.Items.Count + 1).ToString().PadLeft(3, '0') + ". " + numer);
+        }
+        private void dataGridViewPozycje_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewPozycje.HitTest(e.X, e.Y);
+            RowPozycjeSelect = HitTest.RowIndex;
+            CellPozycjeSelect = HitTest.ColumnIndex;
+        }
+        private void dataGridViewKlient_MouseDown(object sender, MouseEventArgs e)
+        {
+            System.Windows.Forms.DataGridView.HitTestInfo HitTest = this.dataGridViewKlient.HitTest(e.X, e.Y);
+            RowKlientSelect = HitTest.RowIndex;
+            CellKlientSelect = HitTest.ColumnIndex;
+        }
+        private void WczytajTabelePozycjaUstawienia(DataGridView grid)
+        {
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        private void WczytajTabeleZdarzeniaUstawienia(DataGridView grid)
+        {
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        private void WczytajTabeleOdczytyUstawienia(DataGridView grid)
+        {
+            // bajty to header rejestratora, otwierany z menu kontekstowego
+            if (grid.Columns.Contains("bajty")) grid.Columns["bajty"].Visible = false;
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        private void WczytajTabeleKlientUstawienia(DataGridView grid)
+        {
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        private void WczytajTabeleListaWlasnaUstawienia(DataGridView grid)
+        {
+            grid.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.AllCells);
+        }
+        /// <summary>
+        /// The position tabs come right after the two fixed tabs; offsets 0 to 2 pick the table.
+        /// </summary>
+        private void UstawFiltrWidokPozycja()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            int PageClear = tabControl2.SelectedIndex - 2;
+            if (PageClear == 0) Dv = new DataView(dtPozycja);
+            else if (PageClear == 1) Dv = new DataView(dtPozycja1);
+            else Dv = new DataView(dtPozycja2);
+            if (cBoxFiltr1Pozycja.SelectedIndex != 0 && tBoxFiltr1Pozycja.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1Pozycja.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Pozycja.Text));
+            }
+            if (cBoxFiltr2Pozycja.SelectedIndex != 0 && tBoxFiltr2Pozycja.Text.Length != 0)
+            {
+                if (tBoxFiltr1Pozycja.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Pozycja.Text + " ";
+                strWhere = strWhere + cBoxFiltr2Pozycja.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Pozycja.Text));
+            }
+            if (cBoxFiltr3Pozycja.SelectedIndex != 0 && tBoxFiltr3Pozycja.Text.Length != 0)
+            {
+                if (tBoxFiltr1Pozycja.Text.Length != 0 || tBoxFiltr2Pozycja.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Pozycja.Text + " ";
+                strWhere = strWhere + cBoxFiltr3Pozycja.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Pozycja.Text));
+            }
+            PozycjaUstawieniaFiltryZapamietaj();
+            Dv.RowFilter = strWhere;
+            if (PageClear == 0)
+            {
+                dataGridViewPozycja.DataSource = Dv;
+                WczytajTabelePozycjaUstawienia(dataGridViewPozycja);
+            }
+            else if (PageClear == 1)
+            {
+                dataGridViewPozycja1.DataSource = Dv;
+                WczytajTabelePozycjaUstawienia(dataGridViewPozycja1);
+            }
+            else
+            {
+                dataGridViewPozycja2.DataSource = Dv;
+                WczytajTabelePozycjaUstawienia(dataGridViewPozycja2);
+            }
+        }
+        /// <summary>
+        /// Same slots as the readings tabs: 1 the end date, 2 the start date, 3 to 10 the filters.
+        /// An offset that is no open tab stores into the row of the tab that opens next.
+        /// </summary>
+        private void PozycjaUstawieniaFiltryZapamietaj()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2;
+            if (PageClear < 0 || PageClear > PagePozycjaIlosc) PageClear = PagePozycjaIlosc;
+            PozycjaParametryZakladki[PageClear, 2] = dateTPFiltrPozycjaOd.Value.ToString();
+            PozycjaParametryZakladki[PageClear, 1] = dateTPFiltrPozycjaDo.Value.ToString();
+            PozycjaParametryZakladki[PageClear, 3] = cBoxFiltr1Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 4] = tBoxFiltr1Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 5] = cBoxANDorOR2Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 6] = cBoxFiltr2Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 7] = tBoxFiltr2Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 8] = cBoxANDorOR3Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 9] = cBoxFiltr3Pozycja.Text;
+            PozycjaParametryZakladki[PageClear, 10] = tBoxFiltr3Pozycja.Text;
+        }
+        private void WczytajTabelePozycja()
+        {
+            WczytajZakladke(PagePozycjaClear, PagePozycjaIlosc, PozycjaParametryZakladki, 1, 2, "select rejestrator_serial::text as rejestrator_serial, czas::text as czas, szerokosc::text as szerokosc, dlugosc::text as dlugosc, predkosc::text as predkosc from pozycje where rejestrator_serial = @seryjny and czas between @od and @do order by czas", delegate (int nr, DataTable dt)
+            {
+                TabPage[] Zakladki = { tabPagePozycja, tabPagePozycja1, tabPagePozycja2 };
+                if (nr == 0) dtPozycja = dt;
+                else if (nr == 1) dtPozycja1 = dt;
+                else dtPozycja2 = dt;
+                Zakladki[nr].Text = "Pozycje " + PozycjaParametryZakladki[nr, 0];
+                if (nr == PagePozycjaIlosc) tabControl2.TabPages.Insert(2 + PagePozycjaIlosc++, Zakladki[nr]);
+                tabControl2.SelectedIndex = 2 + nr;
+                UstawFiltrWidokPozycja();
+            });
+        }
+        private void WczytajTabeleZdarzenia()
+        {
+            WczytajZakladke(PageZdarzeniaClear, PageZdarzeniaIlosc, ZdarzeniaParametryZakladki, 2, 3, "select rejestrator_serial::text as rejestrator_serial, czas::text as czas, typ, opis from zdarzenia where rejestrator_serial = @seryjny and czas between @od and @do order by czas", delegate (int nr, DataTable dt)
+            {
+                TabPage[] Zakladki = { tabPageZdarzenia, tabPageZdarzenia1 };
+                if (nr == 0) dtZadrzenia = dt;
+                else dtZadrzenia1 = dt;
+                Zakladki[nr].Text = "Zdarzenia " + ZdarzeniaParametryZakladki[nr, 0];
+                if (nr == PageZdarzeniaIlosc) tabControl2.TabPages.Insert(2 + PagePozycjaIlosc + PageZdarzeniaIlosc++, Zakladki[nr]);
+                tabControl2.SelectedIndex = 2 + PagePozycjaIlosc + nr;
+                UstawFiltrWidokZdarzenia();
+            });
+        }
+        private void WczytajTabeleOdczyty()
+        {
+            WczytajZakladke(PageOdczytyClear, PageOdczytyIlosc, OdczytyParametryZakladki, 1, 2, "select rejestrator_serial::text as rejestrator_serial, read_time::text as read_time, bajty from dane_techniczne where rejestrator_serial = @seryjny and read_time between @od and @do order by read_time desc", delegate (int nr, DataTable dt)
+            {
+                TabPage[] Zakladki = { tabPageOdczyty, tabPageOdczyty1 };
+                if (nr == 0) dtOdczyty = dt;
+                else dtOdczyty1 = dt;
+                Zakladki[nr].Text = "Odczyty " + OdczytyParametryZakladki[nr, 0];
+                if (nr == PageOdczytyIlosc) tabControl2.TabPages.Insert(2 + PagePozycjaIlosc + PageZdarzeniaIlosc + PageOdczytyIlosc++, Zakladki[nr]);
+                tabControl2.SelectedIndex = 2 + PagePozycjaIlosc + PageZdarzeniaIlosc + nr;
+                UstawFiltrWidokOdczyty();
+            });
+        }
+        /// <summary>
+        /// Shared by the loading threads. clear 1 to ilosc reloads that tab with its stored
+        /// recorder; any other value opens the next tab for the recorder in the current row of the
+        /// recorders grid. The dates come from the tab's stored settings. pokaz runs on the UI thread.
+        /// </summary>
+        private void WczytajZakladke(int clear, int ilosc, string[,] Parametry, int slotDo, int slotOd, string sql, Action<int, DataTable> pokaz)
+        {
+            int nr = clear - 1;
+            try
+            {
+                if (nr < 0 || nr >= ilosc)
+                {
+                    nr = ilosc;
+                    if (nr == Parametry.GetLength(0) - 1) throw new Exception("Brak wolnej zakładki.");
+                    Parametry[nr, 0] = (string)Invoke(new Func<string>(() => dataGridViewPozycje.CurrentRow.Cells["seryjny"].Value.ToString()));
+                }
+                NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(sql, PolaczenieSVBaza);
+                adapter.SelectCommand.Parameters.AddWithValue("seryjny", int.Parse(Parametry[nr, 0]));
+                adapter.SelectCommand.Parameters.AddWithValue("od", DateTime.Parse(Parametry[nr, slotOd]));
+                adapter.SelectCommand.Parameters.AddWithValue("do", DateTime.Parse(Parametry[nr, slotDo]));
+                DataTable dt = new DataTable();
+                adapter.Fill(dt);
+                Invoke((MethodInvoker)delegate
+                {
+                    CzekajOkno.Close();
+                    pokaz(nr, dt);
+                });
+            }
+            catch (Exception ex)
+            {
+                Invoke((MethodInvoker)delegate
+                {
+                    CzekajOkno.Close();
+                    WyswietlOknoWaitStart(WaitWindowType.Error, ex.Message);
+                });
+            }
+        }
+        /// <summary>
+        /// Asks update.xml for this program's node. A listed version other than this one is
+        /// offered with its message; when the user agrees the updater replaces the program.
+        /// </summary>
+        private void AktualizacjaCheck()
+        {
+            updatedll Aktualizacja = new updatedll();
+            Aktualizacja.SetNewVerAvalibleAdress = "//node[@code='ProgramSerwis']";
+            Aktualizacja.SetVersion = Assembly.GetExecutingAssembly().GetName().Version;
+            try
+            {
+                if (Aktualizacja.CheckNewVerAvalible && MessageBox.Show(Aktualizacja.GetMessage, "Aktualizacja", MessageBoxButtons.YesNo) == DialogResult.Yes)
+                    UruchomAktualizacje(Aktualizacja.GetLink, Aktualizacja.GetVersion.ToString());
+            }
+            catch (Exception ex)
+            {
+                Log(LogMsgType.Warning, "Aktualizacja: " + ex.Message + "\n");
+            }
+        }
+        /// <summary>
+        /// The updater works in its current directory, so it starts in the program's folder with
+        /// the link, this exe's file name and the version; the program then closes.
+        /// </summary>
+        private void UruchomAktualizacje(string link, string wersja)
+        {
+            string Folder = Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location);
+            System.Diagnostics.ProcessStartInfo Start = new System.Diagnostics.ProcessStartInfo(Path.Combine(Folder, "ConsoleApplication1.exe"), link + " " + Path.GetFileName(Assembly.GetExecutingAssembly().Location) + " " + wersja);
+            Start.WorkingDirectory = Folder;
+            Start.UseShellExecute = false;
+            System.Diagnostics.Process.Start(Start);
+            Invoke(new MethodInvoker(Close));
+        }
+        #endregion
         #region FUNKCJE P2
         private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
         {
@@ -205,6 +485,7 @@ namespace ProgramSerwis
         private void OdczytyUstawieniaFiltryZapamietaj()
         {
             int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc;
+            if (PageClear < 0 || PageClear > PageOdczytyIlosc) PageClear = PageOdczytyIlosc;
             // The dates are saved with ToString and read back with DateTime.Parse, both in the
             // current culture.
             OdczytyParametryZakladki[PageClear, 2] = dateTPFiltrOdczytyOd.Value.ToString();
@@ -284,6 +565,7 @@ namespace ProgramSerwis
         private void ZdarzeniaUstawieniaFiltryZapamietaj()
         {
             int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc;
+            if (PageClear < 0 || PageClear > PageZdarzeniaIlosc) PageClear = PageZdarzeniaIlosc;
             ZdarzeniaParametryZakladki[PageClear, 3] = dateTPFiltrZdarzeniaOd.Value.ToString();
             ZdarzeniaParametryZakladki[PageClear, 2] = dateTPFiltrZdarzeniaDo.Value.ToString();
             ZdarzeniaParametryZakladki[PageClear, 4] = cBoxFiltr1Zdarzenia.Text;
@@ -539,6 +821,7 @@ namespace ProgramSerwis
             btnFiltrOdczytyCzysc_Click(null, null);
             btnFiltrZdarzeniaCzysc_Click(null, null);
             btnFiltrListaWlasnaCzysc_Click(null, null);
+            btnFiltrKlientCzysc_Click(null, null);
             cBoxAkcjaTyp.SelectedIndex = 0;
 
             ClassRozne _ClassRozne = new ClassRozne();
@@ -607,9 +890,8 @@ namespace ProgramSerwis
         {
             ClassRozne _ClassRozne = new ClassRozne();
             // The SMS text is the serial, then ABB"P48, then the user's phone number in quotes,
-            // then the device's phone number. It uses RowListaSelect as the row, not
-            // RowPozycjeSelect.
-            Clipboard.SetText(dataGridViewPozycje.Rows[this.RowListaSelect].Cells["seryjny_"].Value.ToString() + " ABB\"P48" + _ClassRozne._NumerCheck + "\" " + dataGridViewPozycje.Rows[this.RowListaSelect].Cells["ksm_nr_telefonu"].Value.ToString());
+            // then the device's phone number.
+            Clipboard.SetText(dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["seryjny_"].Value.ToString() + " ABB\"P48" + _ClassRozne._NumerCheck + "\" " + dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["ksm_nr_telefonu"].Value.ToString());
 
         }
 

@@ -1,17 +1,20 @@
 using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Threading;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Npgsql;
 using System.Net.Sockets;
 using System.Security.Cryptography;
 using ClosedXML.Excel;
-using WinSCP;
-using pobierzGest;
 
 
 
 namespace ProgramSerwis
 {
+    public enum LogMsgType { Incoming, Outgoing, Normal, Warning, Error };
+
     public partial class Form1 : Form
     {
         #region Header
@@ -20,10 +23,52 @@ namespace ProgramSerwis
         /// </summary>
         private FormWait CzekajOkno;
         //Nagłowek programu
-        private ta header;
+        private RecorderHeaderForm header;
         //postresql
 
         private NpgsqlConnection PolaczenieSVBaza;
+        //tabele danych
+        private DataTable dtPozycje;
+        private DataTable dtPozycja;
+        private DataTable dtPozycja1;
+        private DataTable dtPozycja2;
+        private DataTable dtZadrzenia;
+        private DataTable dtZadrzenia1;
+        private DataTable dtOdczyty;
+        private DataTable dtOdczyty1;
+        private DataTable dtKlient;
+        private DataTable dtListaWlasna;
+        /// <summary>
+        /// Open data tabs of each kind, and the tab offset plus one handed to the loading thread.
+        /// </summary>
+        private int PagePozycjaIlosc = 0;
+        private int PageZdarzeniaIlosc = 0;
+        private int PageOdczytyIlosc = 0;
+        private int PagePozycjaClear;
+        private int PageZdarzeniaClear;
+        private int PageOdczytyClear;
+        /// <summary>
+        /// Stored filter of each open tab, slot 0 its recorder. The row after the last tab holds
+        /// the settings for the tab that opens next.
+        /// </summary>
+        private string[,] PozycjaParametryZakladki = new string[4, 11];
+        private string[,] ZdarzeniaParametryZakladki = new string[3, 12];
+        private string[,] OdczytyParametryZakladki = new string[3, 11];
+        private Thread UpdatePozycjaWatek;
+        private Thread UpdateZdarzeniaWatek;
+        private Thread UpdateOdczytyWatek;
+        private Thread AktualizacjaWatek;
+        // komórka pod kursorem dla menu kontekstowych
+        private int RowPozycjeSelect = -1, CellPozycjeSelect = -1;
+        private int RowPozycja1Select, CellPozycja1Select;
+        private int RowPozycja2Select, CellPozycja2Select;
+        private int RowPozycja3Select, CellPozycja3Select;
+        private int RowZdarzeniaSelect, CellZdarzeniaSelect;
+        private int RowZdarzenia1Select, CellZdarzenia1Select;
+        private int RowOdczytySelect, CellOdczytySelect;
+        private int RowOdczyty1Select, CellOdczyty1Select;
+        private int RowKlientSelect, CellKlientSelect;
+        private Color[] LogMsgTypeColor = new Color[] { Color.White, Color.Green, Color.Black, Color.Orange, Color.Red };
         #endregion
 
         private StatusStrip statusStrip1;

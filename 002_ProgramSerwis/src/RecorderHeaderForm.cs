@@ -404,8 +404,8 @@ namespace ProgramSerwis
         /// The {0} placeholder takes the recorder serial. Ordering by read_time descending with
         /// limit 1 returns only the newest stored header, or no row if the recorder has none.
         /// </summary>
-        private string sqlHeader = "select bajty, read_time from dane_techniczne where rejestrator_serial = {0} order by read_time desc limit 1";
-        private string Baza = "Server=db.example;Port=5432;User Id=<db-user>;Password=<db-password>;Database=<db-name>;";
+        internal static string sqlHeader = "select bajty, read_time from dane_techniczne where rejestrator_serial = {0} order by read_time desc limit 1";
+        internal static string Baza = "Server=db.example;Port=5432;User Id=<db-user>;Password=<db-password>;Database=<db-name>;";
 
         /// <summary>
         /// The caller's array is kept, not copied. Any write through either header field lands in
@@ -475,6 +475,38 @@ namespace ProgramSerwis
                 // on its designer setting.
                 this.cbZmianaBuzzer.Enabled = true;
             }
+        }
+
+        /// <summary>
+        /// Two upper-case hex digits per byte, no separators, so byte n starts at character 2n.
+        /// </summary>
+        private string ByteArrayToHexString(byte[] dane)
+        {
+            return BitConverter.ToString(dane).Replace("-", string.Empty);
+        }
+
+        /// <summary>
+        /// Shows only what the header is known to hold: the recorder number at 0x10-0x13 and the
+        /// whole header in hex. No other field of the header is decoded here.
+        /// </summary>
+        private void WypelnijKontrolki()
+        {
+            // Bytes 0x10-0x13 start at hex character 0x20, the same 8 digits as the title.
+            this.lbNumerrejestratora.Text = "Numer rejestratora: " + this.ByteArrayToHexString(this.headerByte).Substring(0x20, 8);
+            // 16 bytes a line, each line led by the offset of its first byte.
+            string tekst = string.Empty;
+            for (int i = 0; i < this.headerByte.Length; i += 16)
+            {
+                tekst += (i == 0 ? string.Empty : "\n") + i.ToString("X3") + ": "
+                    + BitConverter.ToString(this.headerByte, i, Math.Min(16, this.headerByte.Length - i)).Replace('-', ' ');
+            }
+            this.richTextBox1.Text = tekst;
+        }
+
+        // CreateParams takes away the close box, so this button is the way out.
+        private void btnZakończ_Click(object sender, EventArgs e)
+        {
+            this.Close();
         }
     }
 }

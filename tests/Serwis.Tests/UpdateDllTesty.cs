@@ -9,6 +9,10 @@ namespace Serwis.Tests
     // update.xml comes from the HTTP stand-in (stubs/www/www.updateserver.example) through http_proxy.
     public class UpdateDllTesty
     {
+        // CheckConnection leaves its response open: the program runs it once, the tests many times.
+        static UpdateDllTesty() => Polaczenia();
+        public static void Polaczenia() => System.Net.ServicePointManager.DefaultConnectionLimit = 100;
+
         static updatedll Nowy(Version v) =>
             new updatedll { SetNewVerAvalibleAdress = "//node[@code='ProgramSerwis']", SetVersion = v };
 

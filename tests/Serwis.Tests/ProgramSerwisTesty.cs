@@ -1,0 +1,303 @@
+using System;
+using System.Data;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Serwis.Tests
+{
+    // Form1 driven through its own handlers, as the designer wires them. The program runs from a copy
+    // of its folder, where it keeps rejki.txt and starts the updater.
+    public class Okno : IDisposable
+    {
+        public static readonly string Folder = Path.Combine(Path.GetTempPath(), "programserwis-" + Guid.NewGuid().ToString("N"));
+        public static readonly Assembly Program = Zaladuj();
+        public readonly Form Form1;
+
+        static Assembly Zaladuj()
+        {
+            UpdateDllTesty.Polaczenia();
+            Directory.CreateDirectory(Folder);
+            foreach (var f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
+                File.Copy(f, Path.Combine(Folder, Path.GetFileName(f)));
+            return Assembly.LoadFrom(Path.Combine(Folder, "ProgramSerwis.exe"));
+        }
+
+        public Okno()
+        {
+            // xunit's own context would take the background worker's completion off this thread.
+            SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
+            Form1 = (Form)Activator.CreateInstance(Program.GetType("ProgramSerwis.Form1"));
+            Form1.Show();
+            Czekaj(() => !Pole<System.ComponentModel.BackgroundWorker>("backgroundWorker1").IsBusy);
+        }
+
+        public void Dispose() => Form1.Dispose();
+
+        public static object Pole(object o, string nazwa) =>
+            o.GetType().GetField(nazwa, BindingFlags.NonPublic | BindingFlags.Instance | BindingFlags.Static).GetValue(o);
+        public T Pole<T>(string nazwa) => (T)Pole(Form1, nazwa);
+        public object Wywolaj(string nazwa, params object[] a) =>
+            Form1.GetType().GetMethod(nazwa, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(Form1, a);
+
+        // The control's own event, so the designer's wiring is used.
+        public static void Klik(object kontrolka) =>
+            kontrolka.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(kontrolka, new object[] { EventArgs.Empty });
+        public void Klik(string nazwa) => Klik(Pole(Form1, nazwa));
+
+        // A right click on a cell of a grid, as its MouseDown handler sees it.
+        public void KlikKomorki(string grid, int wiersz, int kolumna)
+        {
+            var g = Pole<DataGridView>(grid);
+            var r = g.GetCellDisplayRectangle(kolumna, wiersz, false);
+            g.GetType().GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(g, new object[] { new MouseEventArgs(MouseButtons.Right, 1, r.X + 2, r.Y + 2, 0) });
+        }
+
+        public static void Czekaj(Func<bool> warunek)
+        {
+            for (int i = 0; i < 3000 && !warunek(); i++) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.True(warunek(), "timed out");
+            Application.DoEvents();
+        }
+
+        public void CzekajNaWatek(string watek) => Czekaj(() => !Pole<Thread>(watek).IsAlive);
+
+        // Answers the first modal window of the given type that opens, and gives its texts.
+        public static Func<string> Zamknij(string typ, DialogResult wynik = DialogResult.Cancel)
+        {
+            string tekst = null;
+            var t = new Thread(() =>
+            {
+                for (int i = 0; i < 3000 && tekst == null; i++, Thread.Sleep(10))
+                    foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
+                        if (f.GetType().Name == typ && f.Modal)
+                        {
+                            tekst = string.Join(" ", f.Controls.Cast<Control>().Select(c => c.Text).Prepend(f.Text));
+                            f.BeginInvoke(new MethodInvoker(() => f.DialogResult = wynik));
+                        }
+            });
+            t.Start();
+            return () => { t.Join(); return tekst; };
+        }
+
+        public DataView Widok(string grid) => (DataView)Pole<DataGridView>(grid).DataSource;
+    }
+
+    public class ProgramSerwisTesty
+    {
+        [Fact]
+        public void StartTytulWersjaUzytkownikListaWlasna()
+        {
+            File.WriteAllLines(Path.Combine(Okno.Folder, "rejki.txt"), new[] { "10000002", "10000003" });
+            try
+            {
+                using (var o = new Okno())
+                {
+                    Assert.Contains("Nieautoryzowany uzytkownik", o.Form1.Text);
+                    Assert.Contains("48000000000", o.Form1.Text);
+                    Assert.Equal("Wersja: 1.0.0", o.Pole<ToolStripStatusLabel>("toolStripStatusLabel1").Text);
+                    Assert.False(o.Pole<TabControl>("tabControl1").Enabled);
+                    Assert.False(o.Pole<TabControl>("tabControl2").Enabled);
+                    Assert.False(o.Pole<Button>("btnPolaczBaza").Enabled);
+                    Assert.True(o.Pole<GroupBox>("groupBox22").Enabled);
+                    Assert.Equal(new[] { "Rejestrator 2.1", "Rejestrator 2.2", "Rejestrator 3.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").Items.Cast<string>());
+                    Assert.Equal(new[] { "10000002", "10000003" }, o.Pole<ListBox>("listBoxListaWlasna").Items.Cast<string>().Select(s => s.Substring(5)));
+                    // update.xml lists this version: nothing is offered and the window stays.
+                    o.CzekajNaWatek("AktualizacjaWatek");
+                    Assert.False(o.Form1.IsDisposed);
+                }
+            }
+            finally { File.Delete(Path.Combine(Okno.Folder, "rejki.txt")); }
+        }
+
+        [Fact]
+        public void PolaczenieWczytujeRejestratoryIKlientow()
+        {
+            using (var o = new Okno())
+            {
+                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                foreach (var k in new[] { "seryjny", "seryjny_", "aut_nr_rej", "ksm_nr_telefonu" }) Assert.True(rej.Columns.Contains(k), k);
+                Assert.Equal(4, rej.Rows.Count);
+                Assert.Equal("WA 12345", rej.Rows[0].Cells["aut_nr_rej"].Value);
+                Assert.Equal(3, o.Pole<DataGridView>("dataGridViewKlient").Rows.Count);
+                Assert.Equal("Połączono z bazą", o.Pole<ToolStripStatusLabel>("tStripBazaStatus").Text);
+            }
+        }
+
+        [Fact]
+        public void ZakladkiOdczytowOtwierajaSieFiltrujaIOdswiezaja()
+        {
+            using (var o = new Okno())
+            {
+                var tab = o.Pole<TabControl>("tabControl2");
+                tab.SelectedIndex = 1;
+                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                rej.CurrentCell = rej.Rows[0].Cells[0];
+                o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 1, 1);
+                o.Pole<DateTimePicker>("dateTPFiltrOdczytyDo").Value = new DateTime(2026, 12, 31);
+                o.Klik("btnFiltrOdczyty");
+                o.CzekajNaWatek("UpdateOdczytyWatek");
+                Assert.Same(o.Pole<TabPage>("tabPageOdczyty"), tab.SelectedTab);
+                Assert.Equal(2, o.Widok("dataGridViewOdczyty").Count);
+                Assert.DoesNotContain(o.Pole<DataGridView>("dataGridViewOdczyty").Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "bajty");
+
+                o.Pole<ComboBox>("cBoxFiltr1Odczyty").Text = "read_time";
+                o.Pole<TextBox>("tBoxFiltr1Odczyty").Text = "03-05";
+                Assert.Equal(1, o.Widok("dataGridViewOdczyty").Count);
+                o.Pole<ComboBox>("cBoxANDorOR2Odczyty").Text = "OR";
+                o.Pole<ComboBox>("cBoxFiltr2Odczyty").Text = "read_time";
+                o.Pole<TextBox>("tBoxFiltr2Odczyty").Text = "03-01";
+                Assert.Equal(2, o.Widok("dataGridViewOdczyty").Count);
+                o.Pole<ComboBox>("cBoxANDorOR2Odczyty").Text = "AND";
+                o.Klik("btnCzyscFiltr1Odczyty");
+                Assert.Equal(1, o.Widok("dataGridViewOdczyty").Count);
+                o.Klik("btnCzyscFiltr2Odczyty");
+                Assert.Equal(2, o.Widok("dataGridViewOdczyty").Count);
+
+                // A second press on the open tab reloads it for its own recorder and the new dates.
+                o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 3, 4);
+                o.Klik("btnFiltrOdczyty");
+                o.CzekajNaWatek("UpdateOdczytyWatek");
+                Assert.Equal(1, o.Widok("dataGridViewOdczyty").Count);
+                Assert.Equal(1, o.Pole<int>("PageOdczytyIlosc"));
+
+                // Two readings tabs at most: the third load says so.
+                tab.SelectedIndex = 1;
+                o.Klik("btnFiltrOdczyty");
+                o.CzekajNaWatek("UpdateOdczytyWatek");
+                tab.SelectedIndex = 1;
+                var blad = Okno.Zamknij("FormWait");
+                o.Klik("btnFiltrOdczyty");
+                o.CzekajNaWatek("UpdateOdczytyWatek");
+                Assert.Equal("Komunikat Brak wolnej zakładki.", blad());
+                Assert.Equal(2, o.Pole<int>("PageOdczytyIlosc"));
+            }
+        }
+
+        [Fact]
+        public void ZakladkiPozycjiIZdarzenOtwierajaSieDlaRejestratora()
+        {
+            using (var o = new Okno())
+            {
+                var tab = o.Pole<TabControl>("tabControl2");
+                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                o.Pole<DateTimePicker>("dateTPFiltrPozycjaOd").Value = new DateTime(2026, 3, 2, 8, 10, 0);
+                o.Pole<DateTimePicker>("dateTPFiltrPozycjaDo").Value = new DateTime(2026, 3, 3);
+                o.Pole<DateTimePicker>("dateTPFiltrZdarzeniaOd").Value = new DateTime(2026, 1, 1);
+                o.Pole<DateTimePicker>("dateTPFiltrZdarzeniaDo").Value = new DateTime(2026, 12, 31);
+                foreach (var r in new[] { 1, 2 })
+                {
+                    tab.SelectedIndex = 1;
+                    rej.CurrentCell = rej.Rows[r].Cells[0];
+                    o.Klik("btnFiltrPozycje");
+                    o.CzekajNaWatek("UpdatePozycjaWatek");
+                }
+                tab.SelectedIndex = 1;
+                o.Klik("btnFiltrZdarzenia");
+                o.CzekajNaWatek("UpdateZdarzeniaWatek");
+                Assert.Equal(new[] { "Lista własna", "Rejestratory", "Pozycje 10000002", "Pozycje 10000003", "Zdarzenia 10000003" }, tab.TabPages.Cast<TabPage>().Take(5).Select(p => p.Text));
+                Assert.Equal(3, o.Widok("dataGridViewPozycja").Count);
+                Assert.Equal(3, o.Widok("dataGridViewZdarzenia").Count);
+                Assert.Equal("10000003", o.Widok("dataGridViewZdarzenia")[0]["rejestrator_serial"]);
+            }
+        }
+
+        [Fact]
+        public void FiltrKlientow()
+        {
+            using (var o = new Okno())
+            {
+                o.Pole<ComboBox>("cBoxFiltr1Klient").Text = "kl_miasto";
+                o.Pole<TextBox>("tBoxFiltr1Klient").Text = "Krak";
+                Assert.Equal("Auto-Kurier", o.Widok("dataGridViewKlient").Cast<DataRowView>().Single()["kl_nazwa"]);
+                o.Klik("btnFiltrKlientCzysc");
+                Assert.Equal(3, o.Widok("dataGridViewKlient").Count);
+            }
+        }
+
+        [Fact]
+        public void ListaWlasnaZMenuZapisujeRejki()
+        {
+            using (var o = new Okno())
+            {
+                try
+                {
+                    var tab = o.Pole<TabControl>("tabControl2");
+                    tab.SelectedIndex = 1;
+                    var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                    rej.ClearSelection();
+                    rej.Rows[0].Selected = rej.Rows[3].Selected = true;
+                    o.Klik("kopiaDoListyWłasnejToolStripMenuItem");
+                    Assert.Equal(new[] { "10000001", "10000004" }, File.ReadAllLines(Path.Combine(Okno.Folder, "rejki.txt")).Select(l => l.Substring(0, 8)).OrderBy(s => s));
+                }
+                finally { File.Delete(Path.Combine(Okno.Folder, "rejki.txt")); }
+            }
+        }
+
+        [Fact]
+        public void KopieDoSchowka()
+        {
+            using (var o = new Okno())
+            {
+                var tab = o.Pole<TabControl>("tabControl2");
+                tab.SelectedIndex = 1;
+                o.KlikKomorki("dataGridViewPozycje", 1, 2);
+                o.Klik("kopiaDoSchowkaToolStripMenuItem");
+                Assert.Equal("WA 54321", Clipboard.GetText());
+                o.Klik("kopiaTreściSMSToolStripMenuItem");
+                Assert.Equal("10000002 ABB\"P4848000000000\" 48600100201", Clipboard.GetText());
+                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                rej.ClearSelection();
+                rej.Rows[0].Selected = true;
+                o.Klik("kopiaDoGestoraToolStripMenuItem");
+                Assert.Equal("01. Rejestrator: 10000001  Rejestracja: WA 12345   Opis usterki: \n\r", Clipboard.GetText());
+                tab.SelectedTab = o.Pole<TabPage>("tabPageKlient");
+                o.Pole<TabControl>("tabControl1").SelectedIndex = 5;
+                o.KlikKomorki("dataGridViewKlient", 0, 1);
+                o.Klik("kopiaKomórkiToolStripMenuItem");
+                Assert.Equal(o.Widok("dataGridViewKlient")[0]["kl_nazwa"], Clipboard.GetText());
+            }
+        }
+    
+        [Fact]
+        public void AktualizacjaPoZgodzieUruchamiaAktualizator()
+        {
+            var www = "/tmp/serwis-www/";
+            Directory.CreateDirectory(www + "www.updateserver.example");
+            Directory.CreateDirectory(www + "updates.example");
+            File.WriteAllText(www + "www.updateserver.example/update.xml", "<updates><node code='ProgramSerwis'><version major='1' minor='2' build='0'/>"
+                + "<message>Nowa wersja</message><link>http://updates.example/programserwis-test.zip</link></node></updates>");
+            using (var zip = new Ionic.Zip.ZipFile { Password = "ZIP_PASSWORD" })
+            {
+                zip.AddEntry("ProgramSerwis.exe", File.ReadAllBytes(Path.Combine(Okno.Folder, "ConsoleApplication1.exe")));
+                zip.Save(www + "updates.example/programserwis-test.zip");
+            }
+            var exe = Path.Combine(Okno.Folder, "ProgramSerwis.exe");
+            try
+            {
+                var zgoda = Okno.Zamknij("MessageBoxForm", DialogResult.Yes);
+                using (var o = new Okno())
+                {
+                    o.CzekajNaWatek("AktualizacjaWatek");
+                    Assert.True(o.Form1.IsDisposed);
+                }
+                Assert.StartsWith("Aktualizacja", zgoda());
+                var log = Path.Combine(Okno.Folder, "update.log");
+                Okno.Czekaj(() => File.Exists(log) && File.ReadAllLines(log).Length == 2);
+                Assert.Equal("1.2.0", File.ReadAllLines(log)[1]);
+                Assert.Equal(File.ReadAllBytes(Path.Combine(Okno.Folder, "ConsoleApplication1.exe")), File.ReadAllBytes(exe));
+            }
+            finally
+            {
+                File.Delete(www + "www.updateserver.example/update.xml");
+                File.Delete(www + "updates.example/programserwis-test.zip");
+                File.Copy(Path.ChangeExtension(exe, "old"), exe, true);
+                File.Delete(Path.Combine(Okno.Folder, "update.log"));
+            }
+        }
+    }
+}
