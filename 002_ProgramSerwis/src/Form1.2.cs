@@ -70,7 +70,7 @@ namespace ProgramSerwis
                 return;
             }
             tStripBazaStatus.Text = "Połączono z bazą";
-            dataGridViewPozycje.DataSource = dtPozycje;
+            UstawFiltrWidokPozycje();
             UstawFiltrWidokKlient();
         }
         private void btnCzyscFiltry_Click(object sender, EventArgs e)
@@ -295,6 +295,148 @@ namespace ProgramSerwis
             Start.UseShellExecute = false;
             System.Diagnostics.Process.Start(Start);
             Invoke(new MethodInvoker(Close));
+        }
+        #endregion
+        #region FUNKCJE P8
+        /// <summary>
+        /// The recorders view, by the same rules as the other filters.
+        /// </summary>
+        private void UstawFiltrWidokPozycje()
+        {
+            string strWhere = string.Empty;
+            DataView Dv = null;
+            Dv = new DataView(dtPozycje);
+            if (cBoxFiltr1.SelectedIndex != 0 && tBoxFiltr1.Text.Length != 0)
+            {
+                strWhere = strWhere + cBoxFiltr1.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1.Text));
+            }
+            if (cBoxFiltr2.SelectedIndex != 0 && tBoxFiltr2.Text.Length != 0)
+            {
+                if (tBoxFiltr1.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2.Text + " ";
+                strWhere = strWhere + cBoxFiltr2.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2.Text));
+            }
+            if (cBoxFiltr3.SelectedIndex != 0 && tBoxFiltr3.Text.Length != 0)
+            {
+                if (tBoxFiltr1.Text.Length != 0 || tBoxFiltr2.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3.Text + " ";
+                strWhere = strWhere + cBoxFiltr3.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3.Text));
+            }
+            Dv.RowFilter = strWhere;
+            dataGridViewPozycje.DataSource = Dv;
+        }
+        private void tBoxFiltr1_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycje();
+        }
+        private void tBoxFiltr2_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycje();
+        }
+        private void tBoxFiltr3_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycje();
+        }
+        private void btnCzyscFiltr1_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1.SelectedIndex = 0;
+            tBoxFiltr1.Text = "";
+            UstawFiltrWidokPozycje();
+        }
+        private void btnCzyscFiltr2_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr2.SelectedIndex = 0;
+            tBoxFiltr2.Text = "";
+            UstawFiltrWidokPozycje();
+        }
+        private void btnCzyscFiltr3_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr3.SelectedIndex = 0;
+            tBoxFiltr3.Text = "";
+            UstawFiltrWidokPozycje();
+        }
+        private void tBoxFiltr1Pozycja_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycja();
+        }
+        private void tBoxFiltr2Pozycja_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycja();
+        }
+        private void tBoxFiltr3Pozycja_TextChanged(object sender, EventArgs e)
+        {
+            UstawFiltrWidokPozycja();
+        }
+        private void btnCzyscFiltr1Pozycja_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr1Pozycja.SelectedIndex = 0;
+            tBoxFiltr1Pozycja.Text = "";
+            UstawFiltrWidokPozycja();
+        }
+        private void btnCzyscFiltr2Pozycja_Click(object sender, EventArgs e)
+        {
+            cBoxFiltr2Pozycja.SelectedIndex = 0;
+            tBoxFiltr2Pozycja.Text = "";
+            UstawFiltrWidokPozycja();
+        }
+        private void PozycjaUstawieniaFiltryOdtworz()
+        {
+            int PageClear = tabControl2.SelectedIndex - 2;
+            dateTPFiltrPozycjaOd.Value = DateTime.Parse(PozycjaParametryZakladki[PageClear, 2]);
+            dateTPFiltrPozycjaDo.Value = DateTime.Parse(PozycjaParametryZakladki[PageClear, 1]);
+            cBoxFiltr1Pozycja.Text = PozycjaParametryZakladki[PageClear, 3];
+            tBoxFiltr1Pozycja.Text = PozycjaParametryZakladki[PageClear, 4];
+            cBoxANDorOR2Pozycja.Text = PozycjaParametryZakladki[PageClear, 5];
+            cBoxFiltr2Pozycja.Text = PozycjaParametryZakladki[PageClear, 6];
+            tBoxFiltr2Pozycja.Text = PozycjaParametryZakladki[PageClear, 7];
+            cBoxANDorOR3Pozycja.Text = PozycjaParametryZakladki[PageClear, 8];
+            cBoxFiltr3Pozycja.Text = PozycjaParametryZakladki[PageClear, 9];
+            tBoxFiltr3Pozycja.Text = PozycjaParametryZakladki[PageClear, 10];
+        }
+        /// <summary>
+        /// Each data tab selects its filter tab in tabControl1, in the order kopiaKomórki expects;
+        /// a position, event or reading tab also brings its stored filter back.
+        /// </summary>
+        private void tabControl2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            int Zakladka = tabControl2.SelectedIndex;
+            if (Zakladka < 2) tabControl1.SelectedIndex = Zakladka;
+            else if (Zakladka < 2 + PagePozycjaIlosc)
+            {
+                tabControl1.SelectedIndex = 2;
+                PozycjaUstawieniaFiltryOdtworz();
+            }
+            else if (Zakladka < 2 + PagePozycjaIlosc + PageZdarzeniaIlosc)
+            {
+                tabControl1.SelectedIndex = 3;
+                ZdarzeniaUstawieniaFiltryOdtworz();
+            }
+            else if (Zakladka < 2 + PagePozycjaIlosc + PageZdarzeniaIlosc + PageOdczytyIlosc)
+            {
+                tabControl1.SelectedIndex = 4;
+                OdczytyUstawieniaFiltryOdtworz();
+            }
+            // klienci i akcje
+            else tabControl1.SelectedIndex = Zakladka + 3 - PagePozycjaIlosc - PageZdarzeniaIlosc - PageOdczytyIlosc;
+        }
+        private void btnListaWlasna_DodajRej_Click(object sender, EventArgs e)
+        {
+            DodajRejDoListaWlasna(textBoxListaWlasna.Text);
+            ZapiszListeDoPliku();
+        }
+        private void btnListaWlasna_UsunRej_Click(object sender, EventArgs e)
+        {
+            listBoxListaWlasna.Items.Remove(listBoxListaWlasna.SelectedItem);
+            ZapiszListeDoPliku();
+        }
+        /// <summary>
+        /// The listed recorders, with the recorders grid's columns.
+        /// </summary>
+        private void btnListaWlasna_WczytajListe_Click(object sender, EventArgs e)
+        {
+            NpgsqlDataAdapter adapter = new NpgsqlDataAdapter(sqlRejestratory + " where r.seryjny = any(@lista) order by r.seryjny", PolaczenieSVBaza);
+            adapter.SelectCommand.Parameters.AddWithValue("lista", listBoxListaWlasna.Items.Cast<object>().Select(x => int.Parse(x.ToString().Remove(0, 5))).ToArray());
+            dtListaWlasna = new DataTable();
+            adapter.Fill(dtListaWlasna);
+            UstawFiltrWidokListaWlasna();
         }
         #endregion
         #region FUNKCJE P2

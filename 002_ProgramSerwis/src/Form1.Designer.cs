@@ -246,6 +246,7 @@ namespace ProgramSerwis
             this.tabPageAkcje});
             this.tabControl2.Location = new System.Drawing.Point(369, 3);
             this.tabControl2.Size = new System.Drawing.Size(862, 643);
+            this.tabControl2.SelectedIndexChanged += new System.EventHandler(this.tabControl2_SelectedIndexChanged);
             // 
             // groupBox22
             // 
@@ -632,11 +633,13 @@ namespace ProgramSerwis
             // 
             this.btnListaWlasna_DodajRej.Location = new System.Drawing.Point(112, 134);
             this.btnListaWlasna_DodajRej.Text = "Dodaj";
+            this.btnListaWlasna_DodajRej.Click += new System.EventHandler(this.btnListaWlasna_DodajRej_Click);
             // 
             // btnListaWlasna_UsunRej
             // 
             this.btnListaWlasna_UsunRej.Location = new System.Drawing.Point(193, 134);
             this.btnListaWlasna_UsunRej.Text = "Usuń";
+            this.btnListaWlasna_UsunRej.Click += new System.EventHandler(this.btnListaWlasna_UsunRej_Click);
             // 
             // listBoxListaWlasna
             // 
@@ -648,6 +651,7 @@ namespace ProgramSerwis
             this.btnListaWlasna_WczytajListe.Location = new System.Drawing.Point(6, 382);
             this.btnListaWlasna_WczytajListe.Size = new System.Drawing.Size(100, 23);
             this.btnListaWlasna_WczytajListe.Text = "Wczytaj listę";
+            this.btnListaWlasna_WczytajListe.Click += new System.EventHandler(this.btnListaWlasna_WczytajListe_Click);
             // 
             // tabPageFiltrRejest
             // 
@@ -690,12 +694,14 @@ namespace ProgramSerwis
             // tBoxFiltr1
             // 
             this.tBoxFiltr1.Location = new System.Drawing.Point(192, 42);
+            this.tBoxFiltr1.TextChanged += new System.EventHandler(this.tBoxFiltr1_TextChanged);
             // 
             // btnCzyscFiltr1
             // 
             this.btnCzyscFiltr1.Location = new System.Drawing.Point(297, 41);
             this.btnCzyscFiltr1.Size = new System.Drawing.Size(28, 23);
             this.btnCzyscFiltr1.Text = "X";
+            this.btnCzyscFiltr1.Click += new System.EventHandler(this.btnCzyscFiltr1_Click);
             // 
             // cBoxANDorOR2
             // 
@@ -722,12 +728,14 @@ namespace ProgramSerwis
             // tBoxFiltr2
             // 
             this.tBoxFiltr2.Location = new System.Drawing.Point(192, 72);
+            this.tBoxFiltr2.TextChanged += new System.EventHandler(this.tBoxFiltr2_TextChanged);
             // 
             // btnCzyscFiltr2
             // 
             this.btnCzyscFiltr2.Location = new System.Drawing.Point(297, 71);
             this.btnCzyscFiltr2.Size = new System.Drawing.Size(28, 23);
             this.btnCzyscFiltr2.Text = "X";
+            this.btnCzyscFiltr2.Click += new System.EventHandler(this.btnCzyscFiltr2_Click);
             // 
             // cBoxANDorOR3
             // 
@@ -754,12 +762,14 @@ namespace ProgramSerwis
             // tBoxFiltr3
             // 
             this.tBoxFiltr3.Location = new System.Drawing.Point(192, 102);
+            this.tBoxFiltr3.TextChanged += new System.EventHandler(this.tBoxFiltr3_TextChanged);
             // 
             // btnCzyscFiltr3
             // 
             this.btnCzyscFiltr3.Location = new System.Drawing.Point(297, 101);
             this.btnCzyscFiltr3.Size = new System.Drawing.Size(28, 23);
             this.btnCzyscFiltr3.Text = "X";
+            this.btnCzyscFiltr3.Click += new System.EventHandler(this.btnCzyscFiltr3_Click);
             // 
             // btnCzyscFiltry
             // 
@@ -820,12 +830,14 @@ namespace ProgramSerwis
             // tBoxFiltr1Pozycja
             // 
             this.tBoxFiltr1Pozycja.Location = new System.Drawing.Point(192, 64);
+            this.tBoxFiltr1Pozycja.TextChanged += new System.EventHandler(this.tBoxFiltr1Pozycja_TextChanged);
             // 
             // btnCzyscFiltr1Pozycja
             // 
             this.btnCzyscFiltr1Pozycja.Location = new System.Drawing.Point(297, 63);
             this.btnCzyscFiltr1Pozycja.Size = new System.Drawing.Size(28, 23);
             this.btnCzyscFiltr1Pozycja.Text = "X";
+            this.btnCzyscFiltr1Pozycja.Click += new System.EventHandler(this.btnCzyscFiltr1Pozycja_Click);
             // 
             // cBoxANDorOR2Pozycja
             // 
@@ -851,12 +863,14 @@ namespace ProgramSerwis
             // tBoxFiltr2Pozycja
             // 
             this.tBoxFiltr2Pozycja.Location = new System.Drawing.Point(192, 94);
+            this.tBoxFiltr2Pozycja.TextChanged += new System.EventHandler(this.tBoxFiltr2Pozycja_TextChanged);
             // 
             // btnCzyscFiltr2Pozycja
             // 
             this.btnCzyscFiltr2Pozycja.Location = new System.Drawing.Point(297, 93);
             this.btnCzyscFiltr2Pozycja.Size = new System.Drawing.Size(28, 23);
             this.btnCzyscFiltr2Pozycja.Text = "X";
+            this.btnCzyscFiltr2Pozycja.Click += new System.EventHandler(this.btnCzyscFiltr2Pozycja_Click);
             // 
             // cBoxANDorOR3Pozycja
             // 
@@ -882,6 +896,7 @@ namespace ProgramSerwis
             // tBoxFiltr3Pozycja
             // 
             this.tBoxFiltr3Pozycja.Location = new System.Drawing.Point(192, 124);
+            this.tBoxFiltr3Pozycja.TextChanged += new System.EventHandler(this.tBoxFiltr3Pozycja_TextChanged);
             // 
             // btnCzyscFiltr3Pozycja
             // 

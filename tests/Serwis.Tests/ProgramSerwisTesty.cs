@@ -299,5 +299,82 @@ namespace Serwis.Tests
                 File.Delete(Path.Combine(Okno.Folder, "update.log"));
             }
         }
+    
+        [Fact]
+        public void FiltrRejestratorowZCzyszczeniem()
+        {
+            using (var o = new Okno())
+            {
+                o.Pole<ComboBox>("cBoxFiltr1").Text = "aut_nr_rej";
+                o.Pole<TextBox>("tBoxFiltr1").Text = "WA";
+                Assert.Equal(2, o.Widok("dataGridViewPozycje").Count);
+                o.Pole<ComboBox>("cBoxANDorOR2").Text = "OR";
+                o.Pole<ComboBox>("cBoxFiltr2").Text = "kl_nazwa";
+                o.Pole<TextBox>("tBoxFiltr2").Text = "Kurier";
+                Assert.Equal(3, o.Widok("dataGridViewPozycje").Count);
+                o.Klik("btnCzyscFiltr1");
+                Assert.Equal("10000003", o.Widok("dataGridViewPozycje").Cast<DataRowView>().Single()["seryjny"]);
+                o.Klik("btnCzyscFiltry");
+                Assert.Equal(4, o.Widok("dataGridViewPozycje").Count);
+            }
+        }
+
+        [Fact]
+        public void FiltrPozycjiWracaPoZmianieZakladki()
+        {
+            using (var o = new Okno())
+            {
+                var tab = o.Pole<TabControl>("tabControl2");
+                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
+                o.Pole<DateTimePicker>("dateTPFiltrPozycjaOd").Value = new DateTime(2026, 1, 1);
+                o.Pole<DateTimePicker>("dateTPFiltrPozycjaDo").Value = new DateTime(2026, 12, 31);
+                foreach (var r in new[] { 0, 1 })
+                {
+                    tab.SelectedIndex = 1;
+                    rej.CurrentCell = rej.Rows[r].Cells[0];
+                    o.Klik("btnFiltrPozycje");
+                    o.CzekajNaWatek("UpdatePozycjaWatek");
+                }
+                Assert.Equal(2, o.Pole<TabControl>("tabControl1").SelectedIndex);
+                o.Pole<ComboBox>("cBoxFiltr1Pozycja").Text = "predkosc";
+                o.Pole<TextBox>("tBoxFiltr1Pozycja").Text = "45";
+                Assert.Equal(1, o.Widok("dataGridViewPozycja1").Count);
+                tab.SelectedIndex = 2;
+                Assert.Equal("", o.Pole<TextBox>("tBoxFiltr1Pozycja").Text);
+                Assert.Equal(4, o.Widok("dataGridViewPozycja").Count);
+                tab.SelectedIndex = 1;
+                Assert.Equal(1, o.Pole<TabControl>("tabControl1").SelectedIndex);
+                tab.SelectedIndex = 3;
+                Assert.Equal("45", o.Pole<TextBox>("tBoxFiltr1Pozycja").Text);
+                Assert.Equal(1, o.Widok("dataGridViewPozycja1").Count);
+            }
+        }
+
+        [Fact]
+        public void ListaWlasnaDodajUsunWczytajFiltruj()
+        {
+            var rejki = Path.Combine(Okno.Folder, "rejki.txt");
+            using (var o = new Okno())
+            {
+                try
+                {
+                    foreach (var n in new[] { "10000001", "10000003", "10000004" })
+                    {
+                        o.Pole<TextBox>("textBoxListaWlasna").Text = n;
+                        o.Klik("btnListaWlasna_DodajRej");
+                    }
+                    var lista = o.Pole<ListBox>("listBoxListaWlasna");
+                    lista.SelectedIndex = 1;
+                    o.Klik("btnListaWlasna_UsunRej");
+                    Assert.Equal(new[] { "10000001", "10000004" }, File.ReadAllLines(rejki));
+                    o.Klik("btnListaWlasna_WczytajListe");
+                    Assert.Equal(new[] { "WA 12345", "GD 40302" }, o.Widok("dataGridViewListaWlasna").Cast<DataRowView>().Select(r => r["aut_nr_rej"]));
+                    o.Pole<ComboBox>("cBoxFiltr1ListaWlasna").Text = "aut_nr_rej";
+                    o.Pole<TextBox>("tBoxFiltr1ListaWlasna").Text = "GD";
+                    Assert.Equal("10000004", o.Widok("dataGridViewListaWlasna").Cast<DataRowView>().Single()["seryjny"]);
+                }
+                finally { File.Delete(rejki); }
+            }
+        }
     }
 }
