@@ -439,6 +439,73 @@ namespace ProgramSerwis
             UstawFiltrWidokListaWlasna();
         }
         #endregion
+        #region FUNKCJE P9
+        /// <summary>
+        /// Conditions for TabelaAkcje, in the order of cBoxAkcjaTyp's items: open, closed,
+        /// cancelled, all.
+        /// </summary>
+        private string[] AkcjaStatus = { "ak_status = 0", "ak_status = 1", "ak_status = 2", "ak_status >= 0" };
+        private int RowAkcjeSelect;
+        /// <summary>
+        /// A new connection each time: mySql gives no way to close one.
+        /// </summary>
+        private mySql PolaczSerwis()
+        {
+            mySql BazaSerwis = new mySql();
+            int Blad = BazaSerwis.OpenConnection();
+            if (Blad == 0) return BazaSerwis;
+            WyswietlOknoWaitStart(WaitWindowType.Error, "Brak połączenia z bazą serwis, błąd " + Blad.ToString());
+            return null;
+        }
+        private void btnAkcjaWczytaj_Click(object sender, EventArgs e)
+        {
+            mySql BazaSerwis = PolaczSerwis();
+            if (BazaSerwis == null) return;
+            string dataOd = string.Empty;
+            string dataDo = string.Empty;
+            if (cBoxAkcjaData.Checked)
+            {
+                dataOd = dateTPFiltrAkcjeOd.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                dataDo = dateTPFiltrAkcjeDo.Value.ToString("yyyy-MM-dd HH:mm:ss");
+            }
+            dataGridViewAkcje.DataSource = BazaSerwis.TabelaAkcje(dataOd, dataDo, AkcjaStatus[cBoxAkcjaTyp.SelectedIndex]);
+            tabControl2.SelectedTab = tabPageAkcje;
+        }
+        private void dataGridViewAkcje_MouseDown(object sender, MouseEventArgs e)
+        {
+            RowAkcjeSelect = this.dataGridViewAkcje.HitTest(e.X, e.Y).RowIndex;
+        }
+        private void ZmienStatusAkcji(string status)
+        {
+            mySql BazaSerwis = PolaczSerwis();
+            if (BazaSerwis == null) return;
+            BazaSerwis.UpdateTabelaAkcja(dataGridViewAkcje.Rows[RowAkcjeSelect].Cells["ak_idx"].Value.ToString(), new ClassRozne()._UserCheck, status);
+            btnAkcjaWczytaj_Click(null, null);
+        }
+        private void zakończAkcjęToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ZmienStatusAkcji("1");
+        }
+        private void anulujAkcjęToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            ZmienStatusAkcji("2");
+        }
+        /// <summary>
+        /// Records the SMS that kopiaTreściSMS copies, for the system that sends what sms_wyslane
+        /// holds, and opens an action for it under the same gid.
+        /// </summary>
+        private void wyślijSMSaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            mySql BazaSerwis = PolaczSerwis();
+            if (BazaSerwis == null) return;
+            DataGridViewRow Wiersz = dataGridViewPozycje.Rows[this.RowPozycjeSelect];
+            string Gid = Guid.NewGuid().ToString();
+            string Teraz = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+            string User = new ClassRozne()._UserCheck;
+            BazaSerwis.WpiszSmsDotabeli(Gid, Teraz, Wiersz.Cells["ksm_nr_telefonu"].Value.ToString(), TrescSMS(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Wiersz.Cells["seryjny"].Value.ToString(), "", "", User);
+            BazaSerwis.WpiszAkcjaDoTabeli(Wiersz.Cells["seryjny"].Value.ToString(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Teraz, "0", User, Gid);
+        }
+        #endregion
         #region FUNKCJE P2
         private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
         {
@@ -1030,11 +1097,15 @@ namespace ProgramSerwis
 
         private void kopiaTreściSMSToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            Clipboard.SetText(TrescSMS());
+        }
+
+        private string TrescSMS()
+        {
             ClassRozne _ClassRozne = new ClassRozne();
             // The SMS text is the serial, then ABB"P48, then the user's phone number in quotes,
             // then the device's phone number.
-            Clipboard.SetText(dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["seryjny_"].Value.ToString() + " ABB\"P48" + _ClassRozne._NumerCheck + "\" " + dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["ksm_nr_telefonu"].Value.ToString());
-
+            return dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["seryjny_"].Value.ToString() + " ABB\"P48" + _ClassRozne._NumerCheck + "\" " + dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["ksm_nr_telefonu"].Value.ToString();
         }
 
         private void kopiaKomórkiToolStripMenuItem_Click(object sender, EventArgs e)

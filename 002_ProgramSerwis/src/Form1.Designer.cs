@@ -321,6 +321,7 @@ namespace ProgramSerwis
             // wyślijSMSaToolStripMenuItem
             // 
             this.wyślijSMSaToolStripMenuItem.Text = "Wyślij SMS";
+            this.wyślijSMSaToolStripMenuItem.Click += new System.EventHandler(this.wyślijSMSaToolStripMenuItem_Click);
             // 
             // headerToolStripMenuItem
             // 
@@ -370,10 +371,12 @@ namespace ProgramSerwis
             // zakończAkcjęToolStripMenuItem
             // 
             this.zakończAkcjęToolStripMenuItem.Text = "Zakończ akcję";
+            this.zakończAkcjęToolStripMenuItem.Click += new System.EventHandler(this.zakończAkcjęToolStripMenuItem_Click);
             // 
             // anulujAkcjęToolStripMenuItem
             // 
             this.anulujAkcjęToolStripMenuItem.Text = "Anuluj akcję";
+            this.anulujAkcjęToolStripMenuItem.Click += new System.EventHandler(this.anulujAkcjęToolStripMenuItem_Click);
             // 
             // tabPageListaWlasna
             // 
@@ -527,6 +530,7 @@ namespace ProgramSerwis
             this.dataGridViewAkcje.ContextMenuStrip = this.contextMenuStripAkcje;
             this.dataGridViewAkcje.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dataGridViewAkcje.ReadOnly = true;
+            this.dataGridViewAkcje.MouseDown += new System.Windows.Forms.MouseEventHandler(this.dataGridViewAkcje_MouseDown);
             // 
             // tabPageFiltrListaWlasna
             // 
@@ -1320,6 +1324,7 @@ namespace ProgramSerwis
             // 
             this.btnAkcjaWczytaj.Location = new System.Drawing.Point(212, 61);
             this.btnAkcjaWczytaj.Text = "Wczytaj";
+            this.btnAkcjaWczytaj.Click += new System.EventHandler(this.btnAkcjaWczytaj_Click);
             // 
             // Form1
             // 

@@ -376,5 +376,63 @@ namespace Serwis.Tests
                 finally { File.Delete(rejki); }
             }
         }
+    
+        [Fact]
+        public void AkcjeWgStanuIDat()
+        {
+            using (var o = new Okno())
+            {
+                o.Pole<CheckBox>("cBoxAkcjaData").Checked = true;
+                o.Pole<DateTimePicker>("dateTPFiltrAkcjeOd").Value = new DateTime(2026, 3, 1);
+                o.Pole<DateTimePicker>("dateTPFiltrAkcjeDo").Value = new DateTime(2026, 3, 31);
+                o.Pole<ComboBox>("cBoxAkcjaTyp").SelectedIndex = 1;
+                o.Klik("btnAkcjaWczytaj");
+                var akcje = o.Pole<DataGridView>("dataGridViewAkcje");
+                Assert.Equal("10000001", ((DataTable)akcje.DataSource).Rows.Cast<DataRow>().Single()["ak_nr_ser_rej"]);
+                Assert.Same(o.Pole<TabPage>("tabPageAkcje"), o.Pole<TabControl>("tabControl2").SelectedTab);
+                o.Pole<ComboBox>("cBoxAkcjaTyp").SelectedIndex = 3;
+                o.Klik("btnAkcjaWczytaj");
+                Assert.Equal(3, akcje.Rows.Count);
+            }
+        }
+
+        // The recorders menu records the SMS with an open action; the actions menu closes or cancels it.
+        [Fact]
+        public void SmsOtwieraAkcjeMenuJaZamykaIAnuluje()
+        {
+            using (var o = new Okno())
+            {
+                var akcje = o.Pole<DataGridView>("dataGridViewAkcje");
+                Func<DataRow> moja = () => ((DataTable)akcje.DataSource).Rows.Cast<DataRow>().SingleOrDefault(r => (string)r["ak_nr_ser_rej"] == "10000004");
+                foreach (var (menu, stan) in new[] { ("zakończAkcjęToolStripMenuItem", 1), ("anulujAkcjęToolStripMenuItem", 2) })
+                {
+                    o.Pole<TabControl>("tabControl2").SelectedIndex = 1;
+                    o.KlikKomorki("dataGridViewPozycje", 3, 0);
+                    o.Klik("wyślijSMSaToolStripMenuItem");
+                    o.Pole<ComboBox>("cBoxAkcjaTyp").SelectedIndex = 0;
+                    o.Klik("btnAkcjaWczytaj");
+                    var akcja = moja();
+                    Assert.Equal("10000004 ABB\"P4848000000000\" 48600100203", akcja["sms_wy_tresc"]);
+                    Assert.Equal("Nieautoryzowany uzytkownik", akcja["ak_user"]);
+                    var idx = akcja["ak_idx"];
+                    o.KlikKomorki("dataGridViewAkcje", ((DataTable)akcje.DataSource).Rows.IndexOf(akcja), 0);
+                    o.Klik(menu);
+                    Assert.Null(moja());
+                    o.Pole<ComboBox>("cBoxAkcjaTyp").SelectedIndex = stan;
+                    o.Klik("btnAkcjaWczytaj");
+                    Assert.Equal("Nieautoryzowany uzytkownik", ((DataTable)akcje.DataSource).Select("ak_idx = " + idx).Single()["ak_user_zamknieta"]);
+                }
+            }
+        }
+
+        [Fact]
+        public void HistoriaSmsNajnowszeZOdpowiedziami()
+        {
+            var baza = Activator.CreateInstance(Okno.Program.GetType("ProgramSerwis.mySql"));
+            baza.GetType().GetMethod("OpenConnection").Invoke(baza, null);
+            var h = (DataTable)baza.GetType().GetMethod("TabelaHistoriaSms").Invoke(baza, new object[] { "10000001" });
+            Assert.Equal(new object[] { DBNull.Value, "STATUS OK GPS 12" }, h.Rows.Cast<DataRow>().Select(r => r["sms_od_tresc"]));
+            Assert.True((DateTime)h.Rows[0]["sms_wy_data"] > (DateTime)h.Rows[1]["sms_wy_data"]);
+        }
     }
 }
