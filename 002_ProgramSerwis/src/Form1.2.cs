@@ -506,6 +506,55 @@ namespace ProgramSerwis
             BazaSerwis.WpiszAkcjaDoTabeli(Wiersz.Cells["seryjny"].Value.ToString(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Teraz, "0", User, Gid);
         }
         #endregion
+        #region FUNKCJE P10
+        private updatexml UpdateXmlSoft;
+        /// <summary>
+        /// The newest stored header of the clicked recorder, read with RecorderHeaderForm's own
+        /// query, its serial passed as a parameter.
+        /// </summary>
+        private void PokazHeader(bool lookUp)
+        {
+            NpgsqlCommand Zapytanie = new NpgsqlCommand(string.Format(RecorderHeaderForm.sqlHeader, "@seryjny"), PolaczenieSVBaza);
+            Zapytanie.Parameters.AddWithValue("seryjny", int.Parse(dataGridViewPozycje.Rows[this.RowPozycjeSelect].Cells["seryjny"].Value.ToString()));
+            byte[] Dane = Zapytanie.ExecuteScalar() as byte[];
+            if (Dane == null)
+            {
+                WyswietlOknoWaitStart(WaitWindowType.Error, "Brak zapisanego headera rejestratora.");
+                return;
+            }
+            header = new RecorderHeaderForm(Dane, lookUp);
+            header.Show();
+        }
+        private void podglądToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PokazHeader(true);
+        }
+        private void modyfikacjaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            PokazHeader(false);
+        }
+        private void modyfikacjaHeraderZOdczytuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow Wiersz;
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc == 0) Wiersz = dataGridViewOdczyty.Rows[this.RowOdczytySelect];
+            else Wiersz = dataGridViewOdczyty1.Rows[this.RowOdczyty1Select];
+            header = new RecorderHeaderForm((byte[])((DataRowView)Wiersz.DataBoundItem)["bajty"], false);
+            header.Show();
+        }
+        private void cBoxWersjaDoAktualizaci_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            UpdateXmlSoft.OpisWersji = cBoxWersjaDoAktualizaci.Text;
+            richTextBoxAktualizacjaOpis.Text = UpdateXmlSoft.OpisWersji;
+        }
+        /// <summary>
+        /// Upgrade and downgrade alike install the chosen version.
+        /// </summary>
+        private void btnUpGrade_Click(object sender, EventArgs e)
+        {
+            UpdateXmlSoft.LinkWersji = cBoxWersjaDoAktualizaci.Text;
+            UruchomAktualizacje(UpdateXmlSoft.LinkWersji, cBoxWersjaDoAktualizaci.Text);
+        }
+        #endregion
         #region FUNKCJE P2
         private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
         {
@@ -1051,7 +1100,7 @@ namespace ProgramSerwis
             // The database connection is attempted only when the internet test passes. Otherwise
             // it is left to the user.
             if (testInternetConn()) btnPolaczBaza_Click(null, null);
-            updatexml UpdateXmlSoft = new updatexml();
+            UpdateXmlSoft = new updatexml();
             UpdateXmlSoft.XmlLadujZawartosc();
             string[] ListaSoft = UpdateXmlSoft.ListaSoft;
             for (int i = 0; i < ListaSoft.Length; i++)

@@ -265,6 +265,7 @@ namespace ProgramSerwis
             this.cBoxWersjaDoAktualizaci.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
             this.cBoxWersjaDoAktualizaci.Location = new System.Drawing.Point(6, 19);
             this.cBoxWersjaDoAktualizaci.Size = new System.Drawing.Size(348, 21);
+            this.cBoxWersjaDoAktualizaci.SelectedIndexChanged += new System.EventHandler(this.cBoxWersjaDoAktualizaci_SelectedIndexChanged);
             // 
             // richTextBoxAktualizacjaOpis
             // 
@@ -276,11 +277,13 @@ namespace ProgramSerwis
             // 
             this.btnUpGrade.Location = new System.Drawing.Point(6, 162);
             this.btnUpGrade.Text = "Aktualizuj";
+            this.btnUpGrade.Click += new System.EventHandler(this.btnUpGrade_Click);
             // 
             // btnDownGrade
             // 
             this.btnDownGrade.Location = new System.Drawing.Point(87, 162);
             this.btnDownGrade.Text = "Przywróć";
+            this.btnDownGrade.Click += new System.EventHandler(this.btnUpGrade_Click);
             // 
             // backgroundWorker1
             // 
@@ -333,10 +336,12 @@ namespace ProgramSerwis
             // podglądToolStripMenuItem
             // 
             this.podglądToolStripMenuItem.Text = "Podgląd";
+            this.podglądToolStripMenuItem.Click += new System.EventHandler(this.podglądToolStripMenuItem_Click);
             // 
             // modyfikacjaToolStripMenuItem
             // 
             this.modyfikacjaToolStripMenuItem.Text = "Modyfikacja";
+            this.modyfikacjaToolStripMenuItem.Click += new System.EventHandler(this.modyfikacjaToolStripMenuItem_Click);
             // 
             // contextMenuStripInne
             // 
@@ -357,10 +362,12 @@ namespace ProgramSerwis
             // kopiaKomórkiToolStripMenuItem1
             // 
             this.kopiaKomórkiToolStripMenuItem1.Text = "Kopiuj komórkę";
+            this.kopiaKomórkiToolStripMenuItem1.Click += new System.EventHandler(this.kopiaKomórkiToolStripMenuItem_Click);
             // 
             // modyfikacjaHeraderZOdczytuToolStripMenuItem
             // 
             this.modyfikacjaHeraderZOdczytuToolStripMenuItem.Text = "Modyfikacja headera z odczytu";
+            this.modyfikacjaHeraderZOdczytuToolStripMenuItem.Click += new System.EventHandler(this.modyfikacjaHeraderZOdczytuToolStripMenuItem_Click);
             // 
             // contextMenuStripAkcje
             // 

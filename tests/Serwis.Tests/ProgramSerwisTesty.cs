@@ -104,7 +104,7 @@ namespace Serwis.Tests
                     Assert.False(o.Pole<TabControl>("tabControl2").Enabled);
                     Assert.False(o.Pole<Button>("btnPolaczBaza").Enabled);
                     Assert.True(o.Pole<GroupBox>("groupBox22").Enabled);
-                    Assert.Equal(new[] { "Rejestrator 2.1", "Rejestrator 2.2", "Rejestrator 3.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").Items.Cast<string>());
+                    Assert.Equal(new[] { "0.9.0", "1.0.0", "1.1.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").Items.Cast<string>());
                     Assert.Equal(new[] { "10000002", "10000003" }, o.Pole<ListBox>("listBoxListaWlasna").Items.Cast<string>().Select(s => s.Substring(5)));
                     // update.xml lists this version: nothing is offered and the window stays.
                     o.CzekajNaWatek("AktualizacjaWatek");
@@ -263,43 +263,116 @@ namespace Serwis.Tests
             }
         }
     
-        [Fact]
-        public void AktualizacjaPoZgodzieUruchamiaAktualizator()
+        // Serves the zip with a stand-in ProgramSerwis.exe (the updater, which ends at once without
+        // arguments), runs start and checks that the updater installed the zip and logged the version.
+        static void Aktualizacja(string zip, string wersja, Action start)
         {
-            var www = "/tmp/serwis-www/";
-            Directory.CreateDirectory(www + "www.updateserver.example");
-            Directory.CreateDirectory(www + "updates.example");
-            File.WriteAllText(www + "www.updateserver.example/update.xml", "<updates><node code='ProgramSerwis'><version major='1' minor='2' build='0'/>"
-                + "<message>Nowa wersja</message><link>http://updates.example/programserwis-test.zip</link></node></updates>");
-            using (var zip = new Ionic.Zip.ZipFile { Password = "ZIP_PASSWORD" })
+            var www = "/tmp/serwis-www/updates.example/";
+            Directory.CreateDirectory(www);
+            var nowy = File.ReadAllBytes(Path.Combine(Okno.Folder, "ConsoleApplication1.exe"));
+            using (var z = new Ionic.Zip.ZipFile { Password = "ZIP_PASSWORD" })
             {
-                zip.AddEntry("ProgramSerwis.exe", File.ReadAllBytes(Path.Combine(Okno.Folder, "ConsoleApplication1.exe")));
-                zip.Save(www + "updates.example/programserwis-test.zip");
+                z.AddEntry("ProgramSerwis.exe", nowy);
+                z.Save(www + zip);
             }
             var exe = Path.Combine(Okno.Folder, "ProgramSerwis.exe");
+            var log = Path.Combine(Okno.Folder, "update.log");
             try
             {
-                var zgoda = Okno.Zamknij("MessageBoxForm", DialogResult.Yes);
-                using (var o = new Okno())
-                {
-                    o.CzekajNaWatek("AktualizacjaWatek");
-                    Assert.True(o.Form1.IsDisposed);
-                }
-                Assert.StartsWith("Aktualizacja", zgoda());
-                var log = Path.Combine(Okno.Folder, "update.log");
+                start();
                 Okno.Czekaj(() => File.Exists(log) && File.ReadAllLines(log).Length == 2);
-                Assert.Equal("1.2.0", File.ReadAllLines(log)[1]);
-                Assert.Equal(File.ReadAllBytes(Path.Combine(Okno.Folder, "ConsoleApplication1.exe")), File.ReadAllBytes(exe));
+                Assert.Equal(wersja, File.ReadAllLines(log)[1]);
+                Assert.Equal(nowy, File.ReadAllBytes(exe));
             }
             finally
             {
-                File.Delete(www + "www.updateserver.example/update.xml");
-                File.Delete(www + "updates.example/programserwis-test.zip");
+                File.Delete(www + zip);
                 File.Copy(Path.ChangeExtension(exe, "old"), exe, true);
-                File.Delete(Path.Combine(Okno.Folder, "update.log"));
+                File.Delete(log);
             }
         }
-    
+
+        [Fact]
+        public void AktualizacjaPoZgodzieUruchamiaAktualizator()
+        {
+            var xml = "/tmp/serwis-www/www.updateserver.example/update.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(xml));
+            File.WriteAllText(xml, "<updates><node code='ProgramSerwis'><version major='1' minor='2' build='0'/>"
+                + "<message>Nowa wersja</message><link>http://updates.example/programserwis-test.zip</link></node></updates>");
+            try
+            {
+                Aktualizacja("programserwis-test.zip", "1.2.0", () =>
+                {
+                    var zgoda = Okno.Zamknij("MessageBoxForm", DialogResult.Yes);
+                    using (var o = new Okno())
+                    {
+                        o.CzekajNaWatek("AktualizacjaWatek");
+                        Assert.True(o.Form1.IsDisposed);
+                    }
+                    Assert.StartsWith("Aktualizacja", zgoda());
+                });
+            }
+            finally { File.Delete(xml); }
+        }
+
+        [Fact]
+        public void WybranaWersjaOpisIInstalacja()
+        {
+            Aktualizacja("ProgramSerwis_1.1.0.zip", "1.1.0", () =>
+            {
+                using (var o = new Okno())
+                {
+                    o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").SelectedIndex = 2;
+                    Assert.Equal("Nowe zdarzenia GPS", o.Pole<RichTextBox>("richTextBoxAktualizacjaOpis").Text);
+                    o.Klik("btnDownGrade");
+                    Assert.True(o.Form1.IsDisposed);
+                }
+            });
+        }
+
+        [Fact]
+        public void HeaderRejestratoraPodgladModyfikacjaIBrak()
+        {
+            using (var o = new Okno())
+            {
+                o.Pole<TabControl>("tabControl2").SelectedIndex = 1;
+                foreach (var (menu, podglad) in new[] { ("podglądToolStripMenuItem", true), ("modyfikacjaToolStripMenuItem", false) })
+                {
+                    o.KlikKomorki("dataGridViewPozycje", 0, 0);
+                    o.Klik(menu);
+                    var h = o.Pole<Form>("header");
+                    Assert.Equal((podglad ? "PODGLAD" : "MODYFIKACJA") + " HEADERA W REJESTRATORZE NR : 10000001", h.Text);
+                    Assert.Equal(!podglad, ((Control)Okno.Pole(h, "groupBox2")).Enabled);
+                    h.Dispose();
+                }
+                o.KlikKomorki("dataGridViewPozycje", 3, 0);
+                var blad = Okno.Zamknij("FormWait");
+                o.Klik("podglądToolStripMenuItem");
+                Assert.Equal("Komunikat Brak zapisanego headera rejestratora.", blad());
+            }
+        }
+
+        [Fact]
+        public void HeaderZOdczytuIKopiaKomorki()
+        {
+            using (var o = new Okno())
+            {
+                o.Pole<TabControl>("tabControl2").SelectedIndex = 1;
+                o.Pole<DataGridView>("dataGridViewPozycje").CurrentCell = o.Pole<DataGridView>("dataGridViewPozycje").Rows[1].Cells[0];
+                o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 1, 1);
+                o.Klik("btnFiltrOdczyty");
+                o.CzekajNaWatek("UpdateOdczytyWatek");
+                o.KlikKomorki("dataGridViewOdczyty", 0, 1);
+                o.Klik("kopiaKomórkiToolStripMenuItem1");
+                Assert.Equal("2026-03-03 09:15:00", Clipboard.GetText());
+                o.Klik("modyfikacjaHeraderZOdczytuToolStripMenuItem");
+                var h = o.Pole<Form>("header");
+                Assert.EndsWith("10000002", h.Text);
+                Assert.StartsWith("MODYFIKACJA", h.Text);
+                h.Dispose();
+            }
+        }
+
         [Fact]
         public void FiltrRejestratorowZCzyszczeniem()
         {

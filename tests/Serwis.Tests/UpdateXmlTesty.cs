@@ -11,9 +11,9 @@ namespace Serwis.Tests
         {
             var x = new updatexml();
             x.XmlLadujZawartosc();
-            Assert.Equal(new[] { "Rejestrator 2.1", "Rejestrator 2.2", "Rejestrator 3.0" }, x.ListaSoft);
-            x.LinkWersji = "Rejestrator 2.2";
-            Assert.Equal("http://updates.example/rejestrator_2_2.zip", x.LinkWersji);
+            Assert.Equal(new[] { "0.9.0", "1.0.0", "1.1.0" }, x.ListaSoft);
+            x.LinkWersji = "1.1.0";
+            Assert.Equal("http://updates.example/ProgramSerwis_1.1.0.zip", x.LinkWersji);
             Assert.Equal("Nowe zdarzenia GPS", x.OpisWersji);
         }
     }
