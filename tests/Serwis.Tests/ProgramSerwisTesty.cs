@@ -214,6 +214,9 @@ namespace Serwis.Tests
                 o.Pole<ComboBox>("cBoxFiltr1Klient").Text = "kl_miasto";
                 o.Pole<TextBox>("tBoxFiltr1Klient").Text = "Krak";
                 Assert.Equal("Auto-Kurier", o.Widok("dataGridViewKlient").Cast<DataRowView>().Single()["kl_nazwa"]);
+                // A quote or a wildcard in the text is taken as it stands.
+                o.Pole<TextBox>("tBoxFiltr1Klient").Text = "Krak*'";
+                Assert.Equal(0, o.Widok("dataGridViewKlient").Count);
                 o.Klik("btnFiltrKlientCzysc");
                 Assert.Equal(3, o.Widok("dataGridViewKlient").Count);
             }
