@@ -66,6 +66,19 @@ namespace Serwis.Tests
 
         public void CzekajNaWatek(string watek) => Czekaj(() => !Pole<Thread>(watek).IsAlive);
 
+        // A load button pressed on the recorders tab with the given row current (or, without a row,
+        // on the tab shown), waiting for its loading thread.
+        public void Wczytaj(string przycisk, string watek, int wiersz = -1)
+        {
+            if (wiersz >= 0)
+            {
+                Pole<TabControl>("tabControl2").SelectedIndex = 1;
+                Pole<DataGridView>("dataGridViewPozycje").CurrentCell = Pole<DataGridView>("dataGridViewPozycje").Rows[wiersz].Cells[0];
+            }
+            Klik(przycisk);
+            CzekajNaWatek(watek);
+        }
+
         // Answers the first modal window of the given type that opens, and gives its texts.
         public static Func<string> Zamknij(string typ, DialogResult wynik = DialogResult.Cancel)
         {
@@ -134,13 +147,9 @@ namespace Serwis.Tests
             using (var o = new Okno())
             {
                 var tab = o.Pole<TabControl>("tabControl2");
-                tab.SelectedIndex = 1;
-                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
-                rej.CurrentCell = rej.Rows[0].Cells[0];
                 o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 1, 1);
                 o.Pole<DateTimePicker>("dateTPFiltrOdczytyDo").Value = new DateTime(2026, 12, 31);
-                o.Klik("btnFiltrOdczyty");
-                o.CzekajNaWatek("UpdateOdczytyWatek");
+                o.Wczytaj("btnFiltrOdczyty", "UpdateOdczytyWatek", 0);
                 Assert.Same(o.Pole<TabPage>("tabPageOdczyty"), tab.SelectedTab);
                 Assert.Equal(2, o.Widok("dataGridViewOdczyty").Count);
                 Assert.DoesNotContain(o.Pole<DataGridView>("dataGridViewOdczyty").Columns.Cast<DataGridViewColumn>(), c => c.Visible && c.DataPropertyName == "bajty");
@@ -160,19 +169,14 @@ namespace Serwis.Tests
 
                 // A second press on the open tab reloads it for its own recorder and the new dates.
                 o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 3, 4);
-                o.Klik("btnFiltrOdczyty");
-                o.CzekajNaWatek("UpdateOdczytyWatek");
+                o.Wczytaj("btnFiltrOdczyty", "UpdateOdczytyWatek");
                 Assert.Equal(1, o.Widok("dataGridViewOdczyty").Count);
                 Assert.Equal(1, o.Pole<int>("PageOdczytyIlosc"));
 
                 // Two readings tabs at most: the third load says so.
-                tab.SelectedIndex = 1;
-                o.Klik("btnFiltrOdczyty");
-                o.CzekajNaWatek("UpdateOdczytyWatek");
-                tab.SelectedIndex = 1;
+                o.Wczytaj("btnFiltrOdczyty", "UpdateOdczytyWatek", 0);
                 var blad = Okno.Zamknij("FormWait");
-                o.Klik("btnFiltrOdczyty");
-                o.CzekajNaWatek("UpdateOdczytyWatek");
+                o.Wczytaj("btnFiltrOdczyty", "UpdateOdczytyWatek", 0);
                 Assert.Equal("Komunikat Brak wolnej zakładki.", blad());
                 Assert.Equal(2, o.Pole<int>("PageOdczytyIlosc"));
             }
@@ -184,21 +188,13 @@ namespace Serwis.Tests
             using (var o = new Okno())
             {
                 var tab = o.Pole<TabControl>("tabControl2");
-                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
                 o.Pole<DateTimePicker>("dateTPFiltrPozycjaOd").Value = new DateTime(2026, 3, 2, 8, 10, 0);
                 o.Pole<DateTimePicker>("dateTPFiltrPozycjaDo").Value = new DateTime(2026, 3, 3);
                 o.Pole<DateTimePicker>("dateTPFiltrZdarzeniaOd").Value = new DateTime(2026, 1, 1);
                 o.Pole<DateTimePicker>("dateTPFiltrZdarzeniaDo").Value = new DateTime(2026, 12, 31);
-                foreach (var r in new[] { 1, 2 })
-                {
-                    tab.SelectedIndex = 1;
-                    rej.CurrentCell = rej.Rows[r].Cells[0];
-                    o.Klik("btnFiltrPozycje");
-                    o.CzekajNaWatek("UpdatePozycjaWatek");
-                }
-                tab.SelectedIndex = 1;
-                o.Klik("btnFiltrZdarzenia");
-                o.CzekajNaWatek("UpdateZdarzeniaWatek");
+                o.Wczytaj("btnFiltrPozycje", "UpdatePozycjaWatek", 1);
+                o.Wczytaj("btnFiltrPozycje", "UpdatePozycjaWatek", 2);
+                o.Wczytaj("btnFiltrZdarzenia", "UpdateZdarzeniaWatek", 2);
                 Assert.Equal(new[] { "Lista własna", "Rejestratory", "Pozycje 10000002", "Pozycje 10000003", "Zdarzenia 10000003" }, tab.TabPages.Cast<TabPage>().Take(5).Select(p => p.Text));
                 Assert.Equal(3, o.Widok("dataGridViewPozycja").Count);
                 Assert.Equal(3, o.Widok("dataGridViewZdarzenia").Count);
@@ -360,11 +356,8 @@ namespace Serwis.Tests
         {
             using (var o = new Okno())
             {
-                o.Pole<TabControl>("tabControl2").SelectedIndex = 1;
-                o.Pole<DataGridView>("dataGridViewPozycje").CurrentCell = o.Pole<DataGridView>("dataGridViewPozycje").Rows[1].Cells[0];
                 o.Pole<DateTimePicker>("dateTPFiltrOdczytyOd").Value = new DateTime(2026, 1, 1);
-                o.Klik("btnFiltrOdczyty");
-                o.CzekajNaWatek("UpdateOdczytyWatek");
+                o.Wczytaj("btnFiltrOdczyty", "UpdateOdczytyWatek", 1);
                 o.KlikKomorki("dataGridViewOdczyty", 0, 1);
                 o.Klik("kopiaKomórkiToolStripMenuItem1");
                 Assert.Equal("2026-03-03 09:15:00", Clipboard.GetText());
@@ -401,16 +394,10 @@ namespace Serwis.Tests
             using (var o = new Okno())
             {
                 var tab = o.Pole<TabControl>("tabControl2");
-                var rej = o.Pole<DataGridView>("dataGridViewPozycje");
                 o.Pole<DateTimePicker>("dateTPFiltrPozycjaOd").Value = new DateTime(2026, 1, 1);
                 o.Pole<DateTimePicker>("dateTPFiltrPozycjaDo").Value = new DateTime(2026, 12, 31);
-                foreach (var r in new[] { 0, 1 })
-                {
-                    tab.SelectedIndex = 1;
-                    rej.CurrentCell = rej.Rows[r].Cells[0];
-                    o.Klik("btnFiltrPozycje");
-                    o.CzekajNaWatek("UpdatePozycjaWatek");
-                }
+                o.Wczytaj("btnFiltrPozycje", "UpdatePozycjaWatek", 0);
+                o.Wczytaj("btnFiltrPozycje", "UpdatePozycjaWatek", 1);
                 Assert.Equal(2, o.Pole<TabControl>("tabControl1").SelectedIndex);
                 o.Pole<ComboBox>("cBoxFiltr1Pozycja").Text = "predkosc";
                 o.Pole<TextBox>("tBoxFiltr1Pozycja").Text = "45";
