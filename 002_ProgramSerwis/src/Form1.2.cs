@@ -380,6 +380,9 @@ namespace ProgramSerwis
         private void PozycjaUstawieniaFiltryOdtworz()
         {
             int PageClear = tabControl2.SelectedIndex - 2;
+            // Each text box set below raises a rebuild that stores the controls into this row, so the
+            // values come from a copy taken first; the view is built again once all are set.
+            string[,] PozycjaParametryZakladki = (string[,])this.PozycjaParametryZakladki.Clone();
             dateTPFiltrPozycjaOd.Value = DateTime.Parse(PozycjaParametryZakladki[PageClear, 2]);
             dateTPFiltrPozycjaDo.Value = DateTime.Parse(PozycjaParametryZakladki[PageClear, 1]);
             cBoxFiltr1Pozycja.Text = PozycjaParametryZakladki[PageClear, 3];
@@ -390,6 +393,7 @@ namespace ProgramSerwis
             cBoxANDorOR3Pozycja.Text = PozycjaParametryZakladki[PageClear, 8];
             cBoxFiltr3Pozycja.Text = PozycjaParametryZakladki[PageClear, 9];
             tBoxFiltr3Pozycja.Text = PozycjaParametryZakladki[PageClear, 10];
+            UstawFiltrWidokPozycja();
         }
         /// <summary>
         /// Each data tab selects its filter tab in tabControl1, in the order kopiaKomórki expects;
@@ -764,6 +768,9 @@ namespace ProgramSerwis
         private void OdczytyUstawieniaFiltryOdtworz()
         {
             int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc;
+            // Each text box set below raises a rebuild that stores the controls into this row, so the
+            // values come from a copy taken first; the view is built again once all are set.
+            string[,] OdczytyParametryZakladki = (string[,])this.OdczytyParametryZakladki.Clone();
             dateTPFiltrOdczytyOd.Value = DateTime.Parse(OdczytyParametryZakladki[PageClear, 2]);
             dateTPFiltrOdczytyDo.Value = DateTime.Parse(OdczytyParametryZakladki[PageClear, 1]);
             cBoxFiltr1Odczyty.Text = OdczytyParametryZakladki[PageClear, 3];
@@ -774,6 +781,7 @@ namespace ProgramSerwis
             cBoxANDorOR3Odczyty.Text = OdczytyParametryZakladki[PageClear, 8];
             cBoxFiltr3Odczyty.Text = OdczytyParametryZakladki[PageClear, 9];
             tBoxFiltr3Odczyty.Text = OdczytyParametryZakladki[PageClear, 10];
+            UstawFiltrWidokOdczyty();
         }
         #endregion
         #region FUNKCJE P4
@@ -838,6 +846,9 @@ namespace ProgramSerwis
         private void ZdarzeniaUstawieniaFiltryOdtworz()
         {
             int PageClear = tabControl2.SelectedIndex - 2 - PagePozycjaIlosc;
+            // Each text box set below raises a rebuild that stores the controls into this row, so the
+            // values come from a copy taken first; the view is built again once all are set.
+            string[,] ZdarzeniaParametryZakladki = (string[,])this.ZdarzeniaParametryZakladki.Clone();
             dateTPFiltrZdarzeniaOd.Value = DateTime.Parse(ZdarzeniaParametryZakladki[PageClear, 3]);
             dateTPFiltrZdarzeniaDo.Value = DateTime.Parse(ZdarzeniaParametryZakladki[PageClear, 2]);
             cBoxFiltr1Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 4];
@@ -848,6 +859,7 @@ namespace ProgramSerwis
             cBoxANDorOR3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 9];
             cBoxFiltr3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 10];
             tBoxFiltr3Zdarzenia.Text = ZdarzeniaParametryZakladki[PageClear, 11];
+            UstawFiltrWidokZdarzenia();
         }
         private void tBoxFiltr1Zdarzenia_TextChanged(object sender, EventArgs e)
         {

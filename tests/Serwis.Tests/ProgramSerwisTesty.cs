@@ -401,15 +401,22 @@ namespace Serwis.Tests
                 Assert.Equal(2, o.Pole<TabControl>("tabControl1").SelectedIndex);
                 o.Pole<ComboBox>("cBoxFiltr1Pozycja").Text = "predkosc";
                 o.Pole<TextBox>("tBoxFiltr1Pozycja").Text = "45";
-                Assert.Equal(1, o.Widok("dataGridViewPozycja1").Count);
+                o.Pole<ComboBox>("cBoxANDorOR2Pozycja").Text = "OR";
+                o.Pole<ComboBox>("cBoxFiltr2Pozycja").Text = "czas";
+                o.Pole<TextBox>("tBoxFiltr2Pozycja").Text = "08:30";
+                Assert.Equal(2, o.Widok("dataGridViewPozycja1").Count);
                 tab.SelectedIndex = 2;
                 Assert.Equal("", o.Pole<TextBox>("tBoxFiltr1Pozycja").Text);
+                Assert.Equal("", o.Pole<TextBox>("tBoxFiltr2Pozycja").Text);
                 Assert.Equal(4, o.Widok("dataGridViewPozycja").Count);
+                o.Pole<ComboBox>("cBoxFiltr1Pozycja").Text = "czas";
+                o.Pole<TextBox>("tBoxFiltr1Pozycja").Text = "08:45";
+                Assert.Equal(1, o.Widok("dataGridViewPozycja").Count);
                 tab.SelectedIndex = 1;
                 Assert.Equal(1, o.Pole<TabControl>("tabControl1").SelectedIndex);
                 tab.SelectedIndex = 3;
-                Assert.Equal("45", o.Pole<TextBox>("tBoxFiltr1Pozycja").Text);
-                Assert.Equal(1, o.Widok("dataGridViewPozycja1").Count);
+                Assert.Equal(new[] { "predkosc", "45", "OR", "czas", "08:30" }, new[] { "cBoxFiltr1Pozycja", "tBoxFiltr1Pozycja", "cBoxANDorOR2Pozycja", "cBoxFiltr2Pozycja", "tBoxFiltr2Pozycja" }.Select(n => o.Pole<Control>(n).Text));
+                Assert.Equal(2, o.Widok("dataGridViewPozycja1").Count);
             }
         }
 
