@@ -286,7 +286,9 @@ namespace Serwis.Tests
             finally
             {
                 File.Delete(www + zip);
-                File.Copy(Path.ChangeExtension(exe, "old"), exe, true);
+                // The restarted stand-in may still be loading exe: a new file, not one written over.
+                File.Delete(exe);
+                File.Copy(Path.ChangeExtension(exe, "old"), exe);
                 File.Delete(log);
             }
         }
