@@ -142,12 +142,12 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2Pozycja.SelectedIndex != 0 && tBoxFiltr2Pozycja.Text.Length != 0)
             {
-                if (tBoxFiltr1Pozycja.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Pozycja.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2Pozycja.Text + " ";
                 strWhere = strWhere + cBoxFiltr2Pozycja.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Pozycja.Text));
             }
             if (cBoxFiltr3Pozycja.SelectedIndex != 0 && tBoxFiltr3Pozycja.Text.Length != 0)
             {
-                if (tBoxFiltr1Pozycja.Text.Length != 0 || tBoxFiltr2Pozycja.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Pozycja.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3Pozycja.Text + " ";
                 strWhere = strWhere + cBoxFiltr3Pozycja.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Pozycja.Text));
             }
             PozycjaUstawieniaFiltryZapamietaj();
@@ -312,12 +312,12 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2.SelectedIndex != 0 && tBoxFiltr2.Text.Length != 0)
             {
-                if (tBoxFiltr1.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2.Text + " ";
                 strWhere = strWhere + cBoxFiltr2.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2.Text));
             }
             if (cBoxFiltr3.SelectedIndex != 0 && tBoxFiltr3.Text.Length != 0)
             {
-                if (tBoxFiltr1.Text.Length != 0 || tBoxFiltr2.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3.Text + " ";
                 strWhere = strWhere + cBoxFiltr3.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3.Text));
             }
             Dv.RowFilter = strWhere;
@@ -506,8 +506,9 @@ namespace ProgramSerwis
             string Gid = Guid.NewGuid().ToString();
             string Teraz = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             string User = new ClassRozne()._UserCheck;
-            BazaSerwis.WpiszSmsDotabeli(Gid, Teraz, Wiersz.Cells["ksm_nr_telefonu"].Value.ToString(), TrescSMS(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Wiersz.Cells["seryjny"].Value.ToString(), "", "", User);
-            BazaSerwis.WpiszAkcjaDoTabeli(Wiersz.Cells["seryjny"].Value.ToString(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Teraz, "0", User, Gid);
+            if (BazaSerwis.WpiszSmsDotabeli(Gid, Teraz, Wiersz.Cells["ksm_nr_telefonu"].Value.ToString(), TrescSMS(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Wiersz.Cells["seryjny"].Value.ToString(), "", "", User) != 0
+                || BazaSerwis.WpiszAkcjaDoTabeli(Wiersz.Cells["seryjny"].Value.ToString(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Teraz, "0", User, Gid) == null)
+                WyswietlOknoWaitStart(WaitWindowType.Error, "Nie zapisano SMS-a lub akcji w bazie serwis.");
         }
         #endregion
         #region FUNKCJE P10
@@ -635,15 +636,15 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2Odczyty.SelectedIndex != 0 && tBoxFiltr2Odczyty.Text.Length != 0)
             {
-                // The AND/OR connector is added only when the first text box has text, so the
-                // expression never starts with a connector.
-                if (tBoxFiltr1Odczyty.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Odczyty.Text + " ";
+                // The AND/OR connector is added only when the first filter is in the expression, so
+                // the expression never starts with a connector.
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2Odczyty.Text + " ";
                 strWhere = strWhere + cBoxFiltr2Odczyty.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Odczyty.Text));
             }
             if (cBoxFiltr3Odczyty.SelectedIndex != 0 && tBoxFiltr3Odczyty.Text.Length != 0)
             {
-                // The third connector is added when either earlier text box has text.
-                if (tBoxFiltr1Odczyty.Text.Length != 0 || tBoxFiltr2Odczyty.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Odczyty.Text + " ";
+                // The third connector is added when either earlier filter is in the expression.
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3Odczyty.Text + " ";
                 strWhere = strWhere + cBoxFiltr3Odczyty.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Odczyty.Text));
             }
             // This stores the settings under the current readings tab, so switching tabs can bring
@@ -799,14 +800,14 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2Zdarzenia.SelectedIndex != 0 && tBoxFiltr2Zdarzenia.Text.Length != 0)
             {
-                // Connectors are added only after a non-empty earlier text box, as in the readings
-                // filter.
-                if (tBoxFiltr1Zdarzenia.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Zdarzenia.Text + " ";
+                // Connectors are added only after an earlier filter in the expression, as in the
+                // readings filter.
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2Zdarzenia.Text + " ";
                 strWhere = strWhere + cBoxFiltr2Zdarzenia.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Zdarzenia.Text));
             }
             if (cBoxFiltr3Zdarzenia.SelectedIndex != 0 && tBoxFiltr3Zdarzenia.Text.Length != 0)
             {
-                if (tBoxFiltr1Zdarzenia.Text.Length != 0 || tBoxFiltr2Zdarzenia.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Zdarzenia.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3Zdarzenia.Text + " ";
                 strWhere = strWhere + cBoxFiltr3Zdarzenia.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Zdarzenia.Text));
             }
             // This filter is set before the settings are saved. The readings version saves first;
@@ -951,12 +952,12 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2ListaWlasna.SelectedIndex != 0 && tBoxFiltr2ListaWlasna.Text.Length != 0)
             {
-                if (tBoxFiltr1ListaWlasna.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2ListaWlasna.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2ListaWlasna.Text + " ";
                 strWhere = strWhere + cBoxFiltr2ListaWlasna.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2ListaWlasna.Text));
             }
             if (cBoxFiltr3ListaWlasna.SelectedIndex != 0 && tBoxFiltr3ListaWlasna.Text.Length != 0)
             {
-                if (tBoxFiltr1ListaWlasna.Text.Length != 0 || tBoxFiltr2ListaWlasna.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3ListaWlasna.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3ListaWlasna.Text + " ";
                 strWhere = strWhere + cBoxFiltr3ListaWlasna.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3ListaWlasna.Text));
             }
             Dv.RowFilter = strWhere;
@@ -1028,7 +1029,7 @@ namespace ProgramSerwis
         }
         /// <summary>
         /// The customer view is rebuilt by the same rules as the other filters: a column must be
-        /// chosen, text typed, and a connector is added only after a non-empty earlier text box.
+        /// chosen, text typed, and a connector is added only after an earlier filter in the expression.
         /// </summary>
         private void UstawFiltrWidokKlient()
         {
@@ -1041,12 +1042,12 @@ namespace ProgramSerwis
             }
             if (cBoxFiltr2Klient.SelectedIndex != 0 && tBoxFiltr2Klient.Text.Length != 0)
             {
-                if (tBoxFiltr1Klient.Text.Length != 0) strWhere = strWhere + cBoxANDorOR2Klient.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR2Klient.Text + " ";
                 strWhere = strWhere + cBoxFiltr2Klient.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr2Klient.Text));
             }
             if (cBoxFiltr3Klient.SelectedIndex != 0 && tBoxFiltr3Klient.Text.Length != 0)
             {
-                if (tBoxFiltr1Klient.Text.Length != 0 || tBoxFiltr2Klient.Text.Length != 0) strWhere = strWhere + cBoxANDorOR3Klient.Text + " ";
+                if (strWhere.Length != 0) strWhere = strWhere + cBoxANDorOR3Klient.Text + " ";
                 strWhere = strWhere + cBoxFiltr3Klient.Text + string.Format(" LIKE '%{0}%'", FiltrTekstLike(tBoxFiltr3Klient.Text));
             }
             Dv.RowFilter = strWhere;
@@ -1066,13 +1067,14 @@ namespace ProgramSerwis
 
             string FileNameDoZrzuceniaNadaneSMS = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
             // Each line of rejki.txt holds a recorder number in its first 8 characters. A line
-            // shorter than 8 characters makes Substring throw and stops the load.
+            // shorter than 8 characters is skipped.
             if (File.Exists(FileNameDoZrzuceniaNadaneSMS))
             {
                 System.IO.StreamReader FileWysylajSMS = new System.IO.StreamReader(FileNameDoZrzuceniaNadaneSMS);
                 while (!FileWysylajSMS.EndOfStream)
                 {
-                    DodajRejDoListaWlasna(FileWysylajSMS.ReadLine().Substring(0, 8));
+                    string Linia = FileWysylajSMS.ReadLine();
+                    if (Linia.Length >= 8) DodajRejDoListaWlasna(Linia.Substring(0, 8));
                 }
                 FileWysylajSMS.Close();
             }
@@ -1106,8 +1108,7 @@ namespace ProgramSerwis
                 tabControl2.Enabled = false;
                 groupBox22.Enabled = false;
             }
-
-            groupBox22.Enabled = true;
+            else groupBox22.Enabled = true;
             toolStripStatusLabel1.Text = "Wersja: " + Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Build.ToString();
             // The database connection is attempted only when the internet test passes. Otherwise
             // it is left to the user.

@@ -128,6 +128,7 @@ namespace ProgramSerwis
             }
             catch (MySql.Data.MySqlClient.MySqlException)
             {
+                return null;
             }
 
             return "insert into akcja (ak_nr_ser_rej, ak_typ_akcji, ak_imsi, ak_data_start, ak_status, ak_user, ak_sms_gid)" +

@@ -116,7 +116,7 @@ namespace Serwis.Tests
                     Assert.False(o.Pole<TabControl>("tabControl1").Enabled);
                     Assert.False(o.Pole<TabControl>("tabControl2").Enabled);
                     Assert.False(o.Pole<Button>("btnPolaczBaza").Enabled);
-                    Assert.True(o.Pole<GroupBox>("groupBox22").Enabled);
+                    Assert.False(o.Pole<GroupBox>("groupBox22").Enabled);
                     Assert.Equal(new[] { "0.9.0", "1.0.0", "1.1.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").Items.Cast<string>());
                     Assert.Equal(new[] { "10000002", "10000003" }, o.Pole<ListBox>("listBoxListaWlasna").Items.Cast<string>().Select(s => s.Substring(5)));
                     // update.xml lists this version: nothing is offered and the window stays.
@@ -384,6 +384,8 @@ namespace Serwis.Tests
                 o.Pole<TextBox>("tBoxFiltr2").Text = "Kurier";
                 Assert.Equal(3, o.Widok("dataGridViewPozycje").Count);
                 o.Klik("btnCzyscFiltr1");
+                // Text without a column leaves the first filter out, and with it the OR.
+                o.Pole<TextBox>("tBoxFiltr1").Text = "WA";
                 Assert.Equal("10000003", o.Widok("dataGridViewPozycje").Cast<DataRowView>().Single()["seryjny"]);
                 o.Klik("btnCzyscFiltry");
                 Assert.Equal(4, o.Widok("dataGridViewPozycje").Count);
@@ -494,6 +496,10 @@ namespace Serwis.Tests
                     o.Klik("btnAkcjaWczytaj");
                     Assert.Equal("Nieautoryzowany uzytkownik", ((DataTable)akcje.DataSource).Select("ak_idx = " + idx).Single()["ak_user_zamknieta"]);
                 }
+                // An action row the table refuses (a user longer than its column) is not taken as saved.
+                var baza = Activator.CreateInstance(Okno.Program.GetType("ProgramSerwis.mySql"));
+                baza.GetType().GetMethod("OpenConnection").Invoke(baza, null);
+                Assert.Null(baza.GetType().GetMethod("WpiszAkcjaDoTabeli").Invoke(baza, new object[] { "10000004", "ABB", "1", "2026-03-01 10:00:00", "0", new string('u', 51), "g" }));
             }
         }
 
