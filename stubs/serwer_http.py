@@ -3,8 +3,9 @@
 www.google.com (connection test), www.updateserver.example (update.xml),
 updates.example (pliki.xml and the update zips).
 Serves ROOT/<host>/<path> ("/" = index.html) from the first root given that holds it; else 404.
+A file under a wolno/ folder comes in 12 parts a second apart, as over a slow link.
 Usage: serwer_http.py ROOT [ROOT...]"""
-import os, sys
+import os, sys, time
 from http.server import BaseHTTPRequestHandler, ThreadingHTTPServer
 from urllib.parse import urlsplit, unquote
 
@@ -30,7 +31,12 @@ class Handler(BaseHTTPRequestHandler):
         self.send_response(200 if f else 404)
         self.send_header("Content-Length", str(len(data)))
         self.end_headers()
-        if body:
+        if body and f and "/wolno/" in self.path:
+            n = len(data) // 12 + 1
+            for i in range(0, len(data), n):
+                self.wfile.write(data[i:i + n])
+                time.sleep(1)
+        elif body:
             self.wfile.write(data)
 
     def do_HEAD(self):

@@ -13,6 +13,7 @@ namespace ConsoleApplication1
         private static string nazwaAplikacji;
         private static string wersja;
         private static bool wait=true;
+        private static System.Timers.Timer czasomierzLog = new System.Timers.Timer();
         //URL do sprawdzania połaczenia z internetem
         static bool testInternetConn()
         {
@@ -29,6 +30,7 @@ namespace ConsoleApplication1
                     resultTest = true;
                 }
                 else Console.WriteLine("Brak połączenia z internetem");
+                myResponse.Close();
             }
             catch (Exception ex)
             {
@@ -41,10 +43,21 @@ namespace ConsoleApplication1
                                     DownloadProgressChangedEventArgs e)
         {
             Console.Write("Postęp: "+e.ProgressPercentage+" % \r");
+            //pobieranie trwa - czasomierz liczy od nowa
+            czasomierzLog.Stop();
+            czasomierzLog.Start();
         }
 
         private static void Completed(object sender, AsyncCompletedEventArgs e)
         {
+            //od tej chwili czasomierz nie przerywa aktualizacji
+            czasomierzLog.Elapsed -= new System.Timers.ElapsedEventHandler(czasomierzWykonianie);
+            if (e.Error != null || e.Cancelled)
+            {
+                Console.WriteLine("Błąd pobierania, update przerwany");
+                wait = false;
+                return;
+            }
             Console.WriteLine("");
             Console.WriteLine("Zakończono pobieranie!");
             String fold = System.Environment.CurrentDirectory + "\\UpDate_Now";
@@ -93,7 +106,6 @@ namespace ConsoleApplication1
         {
             Console.WriteLine("Start aplikacji");
             string adres = string.Empty;
-            System.Timers.Timer czasomierzLog = new System.Timers.Timer();
             czasomierzLog.Interval = 10000;
             czasomierzLog.Elapsed += new System.Timers.ElapsedEventHandler(czasomierzWykonianie);
             czasomierzLog.Start();

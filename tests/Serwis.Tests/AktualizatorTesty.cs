@@ -47,7 +47,8 @@ namespace Serwis.Tests
                 // Marker in the working directory: Mono starts it as "folder\Aplikacja.exe", so its BaseDirectory is folder's parent.
                 "class P { static void Main() { System.IO.File.WriteAllText(\"uruchomiono.txt\", \"nowa\"); } }");
             Assert.False(wynik.Errors.HasErrors);
-            var www = "/tmp/serwis-www/updates.example";
+            // Served over more than ten seconds, as on a slow link.
+            var www = "/tmp/serwis-www/updates.example/wolno";
             Directory.CreateDirectory(www);
             var nazwaZip = "aktualizacja-" + Guid.NewGuid().ToString("N") + ".zip";
             using (var zip = new ZipFile { Password = "ZIP_PASSWORD" })
@@ -59,7 +60,7 @@ namespace Serwis.Tests
             Directory.Delete(budowa, true);
             try
             {
-                Assert.Equal(0, Uruchom(folder, "http://updates.example/" + nazwaZip, "Aplikacja.exe", "2.0.0"));
+                Assert.Equal(0, Uruchom(folder, "http://updates.example/wolno/" + nazwaZip, "Aplikacja.exe", "2.0.0"));
                 var znacznik = Path.Combine(folder, "uruchomiono.txt");
                 for (int i = 0; i < 100 && !File.Exists(znacznik); i++) Thread.Sleep(200);
                 Assert.True(File.Exists(znacznik), "new program not started");
@@ -79,13 +80,16 @@ namespace Serwis.Tests
         }
 
         [Fact]
-        public void MniejNizTrzyArgumentyNicNieRobi()
+        public void MniejNizTrzyArgumentyLubBrakPlikuNicNieRobi()
         {
             var folder = NowyFolder();
             try
             {
                 Assert.Equal(0, Uruchom(folder, "http://updates.example/x.zip", "Aplikacja.exe"));
                 Assert.Equal(new[] { "Aplikacja.exe" }, Directory.GetFileSystemEntries(folder).Select(Path.GetFileName));
+                // A download that fails (404) leaves the program where it is.
+                Assert.Equal(0, Uruchom(folder, "http://updates.example/x.zip", "Aplikacja.exe", "2.0.0"));
+                Assert.False(File.Exists(Path.Combine(folder, "Aplikacja.old")));
                 Assert.Equal("stara wersja", File.ReadAllText(Path.Combine(folder, "Aplikacja.exe")));
             }
             finally { Directory.Delete(folder, true); }
