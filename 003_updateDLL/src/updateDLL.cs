@@ -29,11 +29,11 @@ namespace updateDLL
             _link = xmlnode["link"].InnerText; 
             _wersjaNowa = newVersion;
             //Compare
-            version = new Version(int.Parse(_version.Major.ToString()), int.Parse(_version.Minor.ToString()), int.Parse(_version.Build.ToString()));
+            version = new Version(int.Parse(_version.Major.ToString()), int.Parse(_version.Minor.ToString()), int.Parse(Math.Max(_version.Build, 0).ToString()));
 
-            if (version.Equals(newVersion))
+            if (version.CompareTo(newVersion) >= 0)
             {
-                return false;                //equal, no new version
+                return false;                //equal or newer, no new version
             }
             else
             {
@@ -54,6 +54,7 @@ namespace updateDLL
 
                 if(webResponse.StatusCode.ToString().Equals("OK"))
                 polaczony = true;
+                webResponse.Close();
             }
             catch { }
             return polaczony;

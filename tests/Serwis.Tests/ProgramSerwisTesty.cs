@@ -19,7 +19,6 @@ namespace Serwis.Tests
 
         static Assembly Zaladuj()
         {
-            UpdateDllTesty.Polaczenia();
             Directory.CreateDirectory(Folder);
             foreach (var f in Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory))
                 File.Copy(f, Path.Combine(Folder, Path.GetFileName(f)));
