@@ -76,7 +76,7 @@ namespace updateXML
             string o = string.Empty;
             foreach (XmlNode node in lista)
             {
-                if (node["version"].InnerText.Contains(opis))
+                if (node["version"].InnerText.Equals(opis))
                 {
                     return node["link"].InnerText;
                 }
@@ -89,7 +89,7 @@ namespace updateXML
             string o = string.Empty;
             foreach (XmlNode node in lista)
             {
-                if (node["version"].InnerText.Contains(opis))
+                if (node["version"].InnerText.Equals(opis))
                 {
                     return node["message"].InnerText;
                 }

@@ -1,3 +1,4 @@
+using System.IO;
 using updateXML;
 using Xunit;
 
@@ -15,6 +16,18 @@ namespace Serwis.Tests
             x.LinkWersji = "1.1.0";
             Assert.Equal("http://updates.example/ProgramSerwis_1.1.0.zip", x.LinkWersji);
             Assert.Equal("Nowe zdarzenia GPS", x.OpisWersji);
+            // A name held in an earlier one (1.1.0 in 1.1.0.1) still gives its own entry.
+            var plik = "/tmp/serwis-www/updates.example/pliki.xml";
+            Directory.CreateDirectory(Path.GetDirectoryName(plik));
+            File.WriteAllText(plik, "<updates><pliki><plik><version>1.1.0.1</version><link>l1</link><message>m1</message></plik>"
+                + "<plik><version>1.1.0</version><link>l2</link><message>m2</message></plik></pliki></updates>");
+            try
+            {
+                x.XmlLadujZawartosc();
+                Assert.Equal("l2", x.LinkWersji);
+                Assert.Equal("m2", x.OpisWersji);
+            }
+            finally { File.Delete(plik); }
         }
     }
 }
