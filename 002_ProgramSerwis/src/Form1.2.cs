@@ -483,7 +483,8 @@ namespace ProgramSerwis
         {
             mySql BazaSerwis = PolaczSerwis();
             if (BazaSerwis == null) return;
-            BazaSerwis.UpdateTabelaAkcja(dataGridViewAkcje.Rows[RowAkcjeSelect].Cells["ak_idx"].Value.ToString(), new ClassRozne()._UserCheck, status);
+            if (BazaSerwis.UpdateTabelaAkcja(dataGridViewAkcje.Rows[RowAkcjeSelect].Cells["ak_idx"].Value.ToString(), new ClassRozne()._UserCheck, status) != 0)
+                WyswietlOknoWaitStart(WaitWindowType.Error, "Nie zmieniono stanu akcji w bazie serwis.");
             btnAkcjaWczytaj_Click(null, null);
         }
         private void zakończAkcjęToolStripMenuItem_Click(object sender, EventArgs e)
