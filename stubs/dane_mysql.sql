@@ -1,4 +1,4 @@
--- Przykładowe dane do bazy serwis (stubs/start.sh ładuje raz, po 002_ProgramSerwis/sql/mysql.sql).
+-- Przykładowe dane do bazy serwis (stubs/start.sh ładuje raz, po ProgramSerwis/sql/mysql.sql).
 insert into sms_wyslane values
  ('gid-0001', '2026-03-02 10:00:00', '48600100200', 'STATUS?', 'status', '260060000000001', '10000001', '2026-03-02 10:00', '2026-03-02 09:00', 'serwis'),
  ('gid-0002', '2026-03-03 11:00:00', '48600100201', 'RESET', 'reset', '260060000000002', '10000002', '2026-03-03 11:00', '2026-03-03 10:00', 'serwis'),

@@ -1,4 +1,4 @@
--- Przykładowe dane do bazy rejestratorów (stubs/start.sh ładuje raz, po 002_ProgramSerwis/sql/postgres.sql).
+-- Przykładowe dane do bazy rejestratorów (stubs/start.sh ładuje raz, po ProgramSerwis/sql/postgres.sql).
 insert into klient (kl_id, kl_nazwa, kl_miasto, kl_telefon) values
  (1, 'Trans-Pol Sp. z o.o.', 'Warszawa', '48221002000'), (2, 'Auto-Kurier', 'Kraków', '48123004000'), (3, 'Logistyka Nowak', 'Gdańsk', '48587006000');
 insert into pojazd (aut_id, aut_nr_rej, aut_kl_id) values (1, 'WA 12345', 1), (2, 'WA 54321', 1), (3, 'KR 77001', 2), (4, 'GD 40302', 3);

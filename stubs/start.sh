@@ -37,7 +37,7 @@ pg -c "DO \$\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = '<db-us
 export PGPASSWORD='<db-password>'
 psqlapp=(psql -qAtX -v ON_ERROR_STOP=1 -h db.example -p 5432 -U '<db-user>' -d '<db-name>')
 if [ -z "$("${psqlapp[@]}" -c "SELECT to_regclass('public.rejestrator')")" ]; then
-  "${psqlapp[@]}" -1 -f 002_ProgramSerwis/sql/postgres.sql -f stubs/dane_postgres.sql >/dev/null
+  "${psqlapp[@]}" -1 -f ProgramSerwis/sql/postgres.sql -f stubs/dane_postgres.sql >/dev/null
 fi
 
 # MariaDB on 127.0.0.1:24306: database serwis, user app_user, schema and sample rows once.
@@ -54,7 +54,7 @@ if ! "${my[@]}" -e 'SELECT 1' >/dev/null 2>&1; then
   czekaj MariaDB "${my[@]}" -e 'SELECT 1'
 fi
 if [ "$("${my[@]}" -N -e "SELECT COUNT(*) FROM information_schema.tables WHERE table_schema = 'serwis' AND table_name = 'akcja'")" = 0 ]; then
-  cat 002_ProgramSerwis/sql/mysql.sql stubs/dane_mysql.sql | "${my[@]}"
+  cat ProgramSerwis/sql/mysql.sql stubs/dane_mysql.sql | "${my[@]}"
 fi
 
 # HTTP stand-in used as proxy.
