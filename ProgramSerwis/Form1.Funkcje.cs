@@ -17,7 +17,6 @@ namespace ProgramSerwis
 {
     public partial class Form1 : Form
     {
-        #region FUNKCJE P1
         public Form1()
         {
             InitializeComponent();
@@ -296,8 +295,6 @@ namespace ProgramSerwis
             System.Diagnostics.Process.Start(Start);
             Invoke(new MethodInvoker(Close));
         }
-        #endregion
-        #region FUNKCJE P8
         /// <summary>
         /// The recorders view, by the same rules as the other filters.
         /// </summary>
@@ -442,8 +439,6 @@ namespace ProgramSerwis
             adapter.Fill(dtListaWlasna);
             UstawFiltrWidokListaWlasna();
         }
-        #endregion
-        #region FUNKCJE P9
         /// <summary>
         /// Conditions for TabelaAkcje, in the order of cBoxAkcjaTyp's items: open, closed,
         /// cancelled, all.
@@ -511,8 +506,6 @@ namespace ProgramSerwis
                 || BazaSerwis.WpiszAkcjaDoTabeli(Wiersz.Cells["seryjny"].Value.ToString(), "ABB", Wiersz.Cells["ksm_imsi"].Value.ToString(), Teraz, "0", User, Gid) == null)
                 WyswietlOknoWaitStart(WaitWindowType.Error, "Nie zapisano SMS-a lub akcji w bazie serwis.");
         }
-        #endregion
-        #region FUNKCJE P10
         private updatexml UpdateXmlSoft;
         /// <summary>
         /// The newest stored header of the clicked recorder, read with RecorderHeaderForm's own
@@ -560,8 +553,6 @@ namespace ProgramSerwis
             UpdateXmlSoft.LinkWersji = cBoxWersjaDoAktualizaci.Text;
             UruchomAktualizacje(UpdateXmlSoft.LinkWersji, cBoxWersjaDoAktualizaci.Text);
         }
-        #endregion
-        #region FUNKCJE P2
         private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
         {
             cBoxFiltr3Pozycja.SelectedIndex = 0;
@@ -600,7 +591,6 @@ namespace ProgramSerwis
             UpdatePozycjaWatek = new Thread(new ThreadStart(WczytajTabelePozycja));
             UpdatePozycjaWatek.Start();
         }
-        #endregion
         // tekst filtra do wyrażenia LIKE w DataView
         private static string FiltrTekstLike(string tekst)
         {
@@ -618,7 +608,6 @@ namespace ProgramSerwis
             }
             return sb.ToString();
         }
-        #region FUNKCJE P3
         private void UstawFiltrWidokOdczyty()
         {
             string strWhere = string.Empty;
@@ -785,8 +774,6 @@ namespace ProgramSerwis
             tBoxFiltr3Odczyty.Text = OdczytyParametryZakladki[PageClear, 10];
             UstawFiltrWidokOdczyty();
         }
-        #endregion
-        #region FUNKCJE P4
         private void UstawFiltrWidokZdarzenia()
         {
             string strWhere = string.Empty;
@@ -875,7 +862,6 @@ namespace ProgramSerwis
         {
             UstawFiltrWidokZdarzenia();
         }
-        #endregion
 
         private void btnFiltrZdarzenia_Click(object sender, EventArgs e)
         {
@@ -938,7 +924,6 @@ namespace ProgramSerwis
             cBoxANDorOR3ListaWlasna.SelectedIndex = 0;
             cBoxANDorOR2ListaWlasna.SelectedIndex = 0;
         }
-        #region FUNKCJE P6
         /// <summary>
         /// The personal list has a single table, so no tab offset is computed.
         /// </summary>
@@ -977,9 +962,7 @@ namespace ProgramSerwis
         {
             UstawFiltrWidokListaWlasna();
         }
-        #endregion
 
-        #region FUNKCJE P7
         private void tBoxFiltr1Klient_TextChanged(object sender, EventArgs e)
         {
             UstawFiltrWidokKlient();
@@ -1057,7 +1040,6 @@ namespace ProgramSerwis
             dataGridViewKlient.DataSource = Dv;
             WczytajTabeleKlientUstawienia(dataGridViewKlient);
         }
-        #endregion
 
         private void Form1_Load(object sender, EventArgs e)
         {
