@@ -51,7 +51,7 @@ namespace ConsoleApplication1
         private static void Completed(object sender, AsyncCompletedEventArgs e)
         {
             //od tej chwili czasomierz nie przerywa aktualizacji
-            czasomierzLog.Elapsed -= new System.Timers.ElapsedEventHandler(czasomierzWykonianie);
+            czasomierzLog.Elapsed -= new System.Timers.ElapsedEventHandler(czasomierzWykonanie);
             if (e.Error != null || e.Cancelled)
             {
                 Console.WriteLine("Błąd pobierania, update przerwany");
@@ -97,7 +97,7 @@ namespace ConsoleApplication1
             wait = false;
         }
 
-        private static void czasomierzWykonianie(object sender, EventArgs e)
+        private static void czasomierzWykonanie(object sender, EventArgs e)
         {
             Console.WriteLine("Koniec update przerwany");
             wait = false;
@@ -107,7 +107,7 @@ namespace ConsoleApplication1
             Console.WriteLine("Start aplikacji");
             string adres = string.Empty;
             czasomierzLog.Interval = 10000;
-            czasomierzLog.Elapsed += new System.Timers.ElapsedEventHandler(czasomierzWykonianie);
+            czasomierzLog.Elapsed += new System.Timers.ElapsedEventHandler(czasomierzWykonanie);
             czasomierzLog.Start();
             
             if (testInternetConn())

@@ -36,7 +36,7 @@ namespace ProgramSerwis
             this.tabControl1 = new System.Windows.Forms.TabControl();
             this.tabControl2 = new System.Windows.Forms.TabControl();
             this.groupBox22 = new System.Windows.Forms.GroupBox();
-            this.cBoxWersjaDoAktualizaci = new System.Windows.Forms.ComboBox();
+            this.cBoxWersjaDoAktualizacji = new System.Windows.Forms.ComboBox();
             this.richTextBoxAktualizacjaOpis = new System.Windows.Forms.RichTextBox();
             this.btnUpGrade = new System.Windows.Forms.Button();
             this.btnDownGrade = new System.Windows.Forms.Button();
@@ -54,7 +54,7 @@ namespace ProgramSerwis
             this.kopiaKomórkiToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStripOdczyty = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.kopiaKomórkiToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-            this.modyfikacjaHeraderZOdczytuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.modyfikacjaHeaderZOdczytuToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.contextMenuStripAkcje = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.zakończAkcjęToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.anulujAkcjęToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -252,7 +252,7 @@ namespace ProgramSerwis
             // 
             this.groupBox22.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.groupBox22.Controls.AddRange(new System.Windows.Forms.Control[] {
-            this.cBoxWersjaDoAktualizaci,
+            this.cBoxWersjaDoAktualizacji,
             this.richTextBoxAktualizacjaOpis,
             this.btnUpGrade,
             this.btnDownGrade});
@@ -260,12 +260,12 @@ namespace ProgramSerwis
             this.groupBox22.Size = new System.Drawing.Size(360, 194);
             this.groupBox22.Text = "Wersje programu";
             // 
-            // cBoxWersjaDoAktualizaci
+            // cBoxWersjaDoAktualizacji
             // 
-            this.cBoxWersjaDoAktualizaci.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cBoxWersjaDoAktualizaci.Location = new System.Drawing.Point(6, 19);
-            this.cBoxWersjaDoAktualizaci.Size = new System.Drawing.Size(348, 21);
-            this.cBoxWersjaDoAktualizaci.SelectedIndexChanged += new System.EventHandler(this.cBoxWersjaDoAktualizaci_SelectedIndexChanged);
+            this.cBoxWersjaDoAktualizacji.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cBoxWersjaDoAktualizacji.Location = new System.Drawing.Point(6, 19);
+            this.cBoxWersjaDoAktualizacji.Size = new System.Drawing.Size(348, 21);
+            this.cBoxWersjaDoAktualizacji.SelectedIndexChanged += new System.EventHandler(this.cBoxWersjaDoAktualizacji_SelectedIndexChanged);
             // 
             // richTextBoxAktualizacjaOpis
             // 
@@ -357,17 +357,17 @@ namespace ProgramSerwis
             // 
             this.contextMenuStripOdczyty.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.kopiaKomórkiToolStripMenuItem1,
-            this.modyfikacjaHeraderZOdczytuToolStripMenuItem});
+            this.modyfikacjaHeaderZOdczytuToolStripMenuItem});
             // 
             // kopiaKomórkiToolStripMenuItem1
             // 
             this.kopiaKomórkiToolStripMenuItem1.Text = "Kopiuj komórkę";
             this.kopiaKomórkiToolStripMenuItem1.Click += new System.EventHandler(this.kopiaKomórkiToolStripMenuItem_Click);
             // 
-            // modyfikacjaHeraderZOdczytuToolStripMenuItem
+            // modyfikacjaHeaderZOdczytuToolStripMenuItem
             // 
-            this.modyfikacjaHeraderZOdczytuToolStripMenuItem.Text = "Modyfikacja headera z odczytu";
-            this.modyfikacjaHeraderZOdczytuToolStripMenuItem.Click += new System.EventHandler(this.modyfikacjaHeraderZOdczytuToolStripMenuItem_Click);
+            this.modyfikacjaHeaderZOdczytuToolStripMenuItem.Text = "Modyfikacja headera z odczytu";
+            this.modyfikacjaHeaderZOdczytuToolStripMenuItem.Click += new System.EventHandler(this.modyfikacjaHeaderZOdczytuToolStripMenuItem_Click);
             // 
             // contextMenuStripAkcje
             // 

@@ -205,8 +205,8 @@ namespace ProgramSerwis
             WczytajZakladke(PageZdarzeniaClear, PageZdarzeniaIlosc, ZdarzeniaParametryZakladki, 2, 3, "select rejestrator_serial::text as rejestrator_serial, czas::text as czas, typ, opis from zdarzenia where rejestrator_serial = @seryjny and czas between @od and @do order by czas", delegate (int nr, DataTable dt)
             {
                 TabPage[] Zakladki = { tabPageZdarzenia, tabPageZdarzenia1 };
-                if (nr == 0) dtZadrzenia = dt;
-                else dtZadrzenia1 = dt;
+                if (nr == 0) dtZdarzenia = dt;
+                else dtZdarzenia1 = dt;
                 Zakladki[nr].Text = "Zdarzenia " + ZdarzeniaParametryZakladki[nr, 0];
                 if (nr == PageZdarzeniaIlosc) tabControl2.TabPages.Insert(2 + PagePozycjaIlosc + PageZdarzeniaIlosc++, Zakladki[nr]);
                 tabControl2.SelectedIndex = 2 + PagePozycjaIlosc + nr;
@@ -532,7 +532,7 @@ namespace ProgramSerwis
         {
             PokazHeader(false);
         }
-        private void modyfikacjaHeraderZOdczytuToolStripMenuItem_Click(object sender, EventArgs e)
+        private void modyfikacjaHeaderZOdczytuToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DataGridViewRow Wiersz;
             if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc - PageZdarzeniaIlosc == 0) Wiersz = dataGridViewOdczyty.Rows[this.RowOdczytySelect];
@@ -540,9 +540,9 @@ namespace ProgramSerwis
             header = new RecorderHeaderForm((byte[])((DataRowView)Wiersz.DataBoundItem)["bajty"], false);
             header.Show();
         }
-        private void cBoxWersjaDoAktualizaci_SelectedIndexChanged(object sender, EventArgs e)
+        private void cBoxWersjaDoAktualizacji_SelectedIndexChanged(object sender, EventArgs e)
         {
-            UpdateXmlSoft.OpisWersji = cBoxWersjaDoAktualizaci.Text;
+            UpdateXmlSoft.OpisWersji = cBoxWersjaDoAktualizacji.Text;
             richTextBoxAktualizacjaOpis.Text = UpdateXmlSoft.OpisWersji;
         }
         /// <summary>
@@ -550,8 +550,8 @@ namespace ProgramSerwis
         /// </summary>
         private void btnUpGrade_Click(object sender, EventArgs e)
         {
-            UpdateXmlSoft.LinkWersji = cBoxWersjaDoAktualizaci.Text;
-            UruchomAktualizacje(UpdateXmlSoft.LinkWersji, cBoxWersjaDoAktualizaci.Text);
+            UpdateXmlSoft.LinkWersji = cBoxWersjaDoAktualizacji.Text;
+            UruchomAktualizacje(UpdateXmlSoft.LinkWersji, cBoxWersjaDoAktualizacji.Text);
         }
         private void btnCzyscFiltr3Pozycja_Click(object sender, EventArgs e)
         {
@@ -780,8 +780,8 @@ namespace ProgramSerwis
             DataView Dv = null;
             // The event tabs come after two fixed tabs and the open position tabs. Offset 0 uses
             // the first events table and any other value uses the second.
-            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc == 0) Dv = new DataView(dtZadrzenia);
-            else Dv = new DataView(dtZadrzenia1);
+            if (tabControl2.SelectedIndex - 2 - PagePozycjaIlosc == 0) Dv = new DataView(dtZdarzenia);
+            else Dv = new DataView(dtZdarzenia1);
             if (cBoxFiltr1Zdarzenia.SelectedIndex != 0 && tBoxFiltr1Zdarzenia.Text.Length != 0)
             {
                 strWhere = strWhere + cBoxFiltr1Zdarzenia.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Zdarzenia.Text));
@@ -1048,18 +1048,18 @@ namespace ProgramSerwis
             btnFiltrPozycjaCzysc_Click(null, null);
             // sprawdź czy istnieje plik
 
-            string FileNameDoZrzuceniaNadaneSMS = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
+            string FileNameListaWlasna = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
             // Each line of rejki.txt holds a recorder number in its first 8 characters. A line
             // shorter than 8 characters is skipped.
-            if (File.Exists(FileNameDoZrzuceniaNadaneSMS))
+            if (File.Exists(FileNameListaWlasna))
             {
-                System.IO.StreamReader FileWysylajSMS = new System.IO.StreamReader(FileNameDoZrzuceniaNadaneSMS);
-                while (!FileWysylajSMS.EndOfStream)
+                System.IO.StreamReader FileListaWlasna = new System.IO.StreamReader(FileNameListaWlasna);
+                while (!FileListaWlasna.EndOfStream)
                 {
-                    string Linia = FileWysylajSMS.ReadLine();
+                    string Linia = FileListaWlasna.ReadLine();
                     if (Linia.Length >= 8) DodajRejDoListaWlasna(Linia.Substring(0, 8));
                 }
-                FileWysylajSMS.Close();
+                FileListaWlasna.Close();
             }
             // The data tabs are removed at start. From then on the tab offset arithmetic counts
             // only the tabs opened later.
@@ -1101,11 +1101,11 @@ namespace ProgramSerwis
             string[] ListaSoft = UpdateXmlSoft.ListaSoft;
             for (int i = 0; i < ListaSoft.Length; i++)
             {
-                cBoxWersjaDoAktualizaci.Items.Add(ListaSoft[i]);
+                cBoxWersjaDoAktualizacji.Items.Add(ListaSoft[i]);
 
             }
             // SelectedIndex 0 throws when ListaSoft is empty.
-            cBoxWersjaDoAktualizaci.SelectedIndex = 0;
+            cBoxWersjaDoAktualizacji.SelectedIndex = 0;
             // The update check runs on its own thread so the form can finish loading.
             AktualizacjaWatek = new Thread(new ThreadStart(AktualizacjaCheck));
             AktualizacjaWatek.Start();
@@ -1118,13 +1118,13 @@ namespace ProgramSerwis
         /// </summary>
         private void ZapiszListeDoPliku()
         {
-            string FileNameDoZrzuceniaNadaneSMS = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
-            System.IO.StreamWriter FileWysylajSMS = new System.IO.StreamWriter(FileNameDoZrzuceniaNadaneSMS);
+            string FileNameListaWlasna = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(System.Reflection.Assembly.GetExecutingAssembly().Location), "rejki.txt");
+            System.IO.StreamWriter FileListaWlasna = new System.IO.StreamWriter(FileNameListaWlasna);
             for (int j = 0; j < listBoxListaWlasna.Items.Count; j++)
             {
-                FileWysylajSMS.WriteLine(listBoxListaWlasna.Items[j].ToString().Remove(0, 5));
+                FileListaWlasna.WriteLine(listBoxListaWlasna.Items[j].ToString().Remove(0, 5));
             }
-            FileWysylajSMS.Close();
+            FileListaWlasna.Close();
         }
 
         private void contextMenuStripPozycje_Opening(object sender, System.ComponentModel.CancelEventArgs e)

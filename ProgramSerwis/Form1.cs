@@ -32,8 +32,8 @@ namespace ProgramSerwis
         private DataTable dtPozycja;
         private DataTable dtPozycja1;
         private DataTable dtPozycja2;
-        private DataTable dtZadrzenia;
-        private DataTable dtZadrzenia1;
+        private DataTable dtZdarzenia;
+        private DataTable dtZdarzenia1;
         private DataTable dtOdczyty;
         private DataTable dtOdczyty1;
         private DataTable dtKlient;
@@ -288,7 +288,7 @@ namespace ProgramSerwis
         private ToolStripMenuItem konfiguracjaToolStripMenuItem;
         private GroupBox groupBox22;
         private RichTextBox richTextBoxAktualizacjaOpis;
-        private ComboBox cBoxWersjaDoAktualizaci;
+        private ComboBox cBoxWersjaDoAktualizacji;
         private ToolStripStatusLabel toolStripStatusLabel1;
         private Button btnOdswierz;
         private ToolStripMenuItem headerToolStripMenuItem;
@@ -301,7 +301,7 @@ namespace ProgramSerwis
         private ToolStripMenuItem odczytajTerazToolStripMenuItem;
         private ContextMenuStrip contextMenuStripOdczyty;
         private ToolStripMenuItem kopiaKomórkiToolStripMenuItem1;
-        private ToolStripMenuItem modyfikacjaHeraderZOdczytuToolStripMenuItem;
+        private ToolStripMenuItem modyfikacjaHeaderZOdczytuToolStripMenuItem;
     }
 
 }

@@ -116,7 +116,7 @@ namespace Serwis.Tests
                     Assert.False(o.Pole<TabControl>("tabControl2").Enabled);
                     Assert.False(o.Pole<Button>("btnPolaczBaza").Enabled);
                     Assert.False(o.Pole<GroupBox>("groupBox22").Enabled);
-                    Assert.Equal(new[] { "0.9.0", "1.0.0", "1.1.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").Items.Cast<string>());
+                    Assert.Equal(new[] { "0.9.0", "1.0.0", "1.1.0" }, o.Pole<ComboBox>("cBoxWersjaDoAktualizacji").Items.Cast<string>());
                     Assert.Equal(new[] { "10000002", "10000003" }, o.Pole<ListBox>("listBoxListaWlasna").Items.Cast<string>().Select(s => s.Substring(5)));
                     // update.xml lists this version: nothing is offered and the window stays.
                     o.CzekajNaWatek("AktualizacjaWatek");
@@ -322,7 +322,7 @@ namespace Serwis.Tests
             {
                 using (var o = new Okno())
                 {
-                    o.Pole<ComboBox>("cBoxWersjaDoAktualizaci").SelectedIndex = 2;
+                    o.Pole<ComboBox>("cBoxWersjaDoAktualizacji").SelectedIndex = 2;
                     Assert.Equal("Nowe zdarzenia GPS", o.Pole<RichTextBox>("richTextBoxAktualizacjaOpis").Text);
                     o.Klik("btnDownGrade");
                     Assert.True(o.Form1.IsDisposed);
@@ -362,7 +362,7 @@ namespace Serwis.Tests
                 o.KlikKomorki("dataGridViewOdczyty", 0, 1);
                 o.Klik("kopiaKomórkiToolStripMenuItem1");
                 Assert.Equal("2026-03-03 09:15:00", Clipboard.GetText());
-                o.Klik("modyfikacjaHeraderZOdczytuToolStripMenuItem");
+                o.Klik("modyfikacjaHeaderZOdczytuToolStripMenuItem");
                 var h = o.Pole<Form>("header");
                 Assert.EndsWith("10000002", h.Text);
                 Assert.StartsWith("MODYFIKACJA", h.Text);
