@@ -34,7 +34,7 @@ namespace ConsoleApplication1
             }
             catch (Exception ex)
             {
-                Console.WriteLine("Brak połączenia z internetem: " + ex.Message.ToString());
+                Console.WriteLine("Brak połączenia z internetem: " + ex.Message);
             }
             return resultTest;
         }

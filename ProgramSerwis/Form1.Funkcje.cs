@@ -301,8 +301,7 @@ namespace ProgramSerwis
         private void UstawFiltrWidokPozycje()
         {
             string strWhere = string.Empty;
-            DataView Dv = null;
-            Dv = new DataView(dtPozycje);
+            DataView Dv = new DataView(dtPozycje);
             if (cBoxFiltr1.SelectedIndex != 0 && tBoxFiltr1.Text.Length != 0)
             {
                 strWhere = strWhere + cBoxFiltr1.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1.Text));
@@ -930,8 +929,7 @@ namespace ProgramSerwis
         private void UstawFiltrWidokListaWlasna()
         {
             string strWhere = string.Empty;
-            DataView Dv = null;
-            Dv = new DataView(dtListaWlasna);
+            DataView Dv = new DataView(dtListaWlasna);
             if (cBoxFiltr1ListaWlasna.SelectedIndex != 0 && tBoxFiltr1ListaWlasna.Text.Length != 0)
             {
                 strWhere = strWhere + cBoxFiltr1ListaWlasna.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1ListaWlasna.Text));
@@ -1018,8 +1016,7 @@ namespace ProgramSerwis
         private void UstawFiltrWidokKlient()
         {
             string strWhere = string.Empty;
-            DataView Dv = null;
-            Dv = new DataView(dtKlient);
+            DataView Dv = new DataView(dtKlient);
             if (cBoxFiltr1Klient.SelectedIndex != 0 && tBoxFiltr1Klient.Text.Length != 0)
             {
                 strWhere = strWhere + cBoxFiltr1Klient.Text + string.Format(" LIKE '%{0}%' ", FiltrTekstLike(tBoxFiltr1Klient.Text));
@@ -1092,7 +1089,7 @@ namespace ProgramSerwis
                 groupBox22.Enabled = false;
             }
             else groupBox22.Enabled = true;
-            toolStripStatusLabel1.Text = "Wersja: " + Assembly.GetExecutingAssembly().GetName().Version.Major.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Minor.ToString() + "." + Assembly.GetExecutingAssembly().GetName().Version.Build.ToString();
+            toolStripStatusLabel1.Text = "Wersja: " + PSVersion.ToString(3);
             // The database connection is attempted only when the internet test passes. Otherwise
             // it is left to the user.
             if (testInternetConn()) btnPolaczBaza_Click(null, null);

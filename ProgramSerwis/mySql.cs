@@ -48,7 +48,7 @@ namespace ProgramSerwis
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)
             {
-                return ex.Number + 1; ;
+                return ex.Number + 1;
             }
         }  
 
@@ -99,7 +99,7 @@ namespace ProgramSerwis
             }
             catch (MySql.Data.MySqlClient.MySqlException ex)
             {
-                return ex.Number + 1; ;
+                return ex.Number + 1;
             }
 
             return 0;

@@ -29,7 +29,7 @@ namespace updateDLL
             _link = xmlnode["link"].InnerText; 
             _wersjaNowa = newVersion;
             //Compare
-            version = new Version(int.Parse(_version.Major.ToString()), int.Parse(_version.Minor.ToString()), int.Parse(Math.Max(_version.Build, 0).ToString()));
+            version = new Version(_version.Major, _version.Minor, Math.Max(_version.Build, 0));
 
             if (version.CompareTo(newVersion) >= 0)
             {

@@ -73,7 +73,6 @@ namespace updateXML
         }
         private string _LinkWersji(string opis)
         {
-            string o = string.Empty;
             foreach (XmlNode node in lista)
             {
                 if (node["version"].InnerText.Equals(opis))
@@ -82,11 +81,10 @@ namespace updateXML
                 }
                 
             }
-            return o;
+            return string.Empty;
         }
         private string _OpisWersji(string opis)
         {
-            string o = string.Empty;
             foreach (XmlNode node in lista)
             {
                 if (node["version"].InnerText.Equals(opis))
@@ -95,7 +93,7 @@ namespace updateXML
                 }
 
             }
-            return o;
+            return string.Empty;
         }
     }
 }
